@@ -1,0 +1,248 @@
+using System;
+using System.Linq;
+
+using Dapper;
+
+using CampaignEditor.Data;
+using CampaignEditor.Data.Queries;
+using CampaignEditor.Models;
+using CampaignEditor.Models.Entities;
+using CampaignEditor.Models.Services;
+
+namespace CampaignEditor.Data.Repositories
+{
+    /// <summary>
+    /// Reads feed folder rows. Each column alias must stay identical to its FeedFolder property for
+    /// Dapper mapping.
+    /// </summary>
+    public class FeedFolderRepository:
+        RepositoryBase<FeedFolder>, IFeedFolderRepository
+    {
+        /// <summary>
+        /// Internal constructor that passes the dependencies to RepositoryBase.
+        /// </summary>
+        internal FeedFolderRepository(
+            IDataContextProvider dataContextProvider, IEntityStore entityStore, ICodeMasterService codeMasterService
+        )
+            : base(dataContextProvider, entityStore, codeMasterService)
+        {
+
+        }
+
+        /// <inheritdoc />
+        public FeedFolder FindById(long id)
+        {
+            // Filters on the row id. The result is null when there is no match.
+            return Account.FirstOrDefault<FeedFolder>(@"SELECT
+    t0.id Id
+    ,t0.accountId AccountId
+    ,t0.feedFolderId FeedFolderId
+    ,t0.feedFolderName FeedFolderName
+    ,t0.feedAttributeId FeedAttributeId
+    ,t0.feedAttributeName FeedAttributeName
+    ,t0.placeholderField PlaceholderField
+    ,t0.columnNo ColumnNo
+    ,t0.shape Shape
+    ,t0.status Status
+    ,t0.dlDate DlDate
+    ,t0.reflectedDate ReflectedDate
+    ,t0.errorBit ErrorBit
+FROM
+    FeedFolder t0
+WHERE
+    t0.id = :id
+;", new { id });
+        }
+
+        /// <inheritdoc />
+        public FeedFolder[] FindByIds(long[] ids)
+        {
+            // Dapper expands the ids array into the IN list. An empty array returns no rows.
+            // Results are not reordered to match ids.
+            return Account.Query<FeedFolder>(@"SELECT
+    t0.id Id
+    ,t0.accountId AccountId
+    ,t0.feedFolderId FeedFolderId
+    ,t0.feedFolderName FeedFolderName
+    ,t0.feedAttributeId FeedAttributeId
+    ,t0.feedAttributeName FeedAttributeName
+    ,t0.placeholderField PlaceholderField
+    ,t0.columnNo ColumnNo
+    ,t0.shape Shape
+    ,t0.status Status
+    ,t0.dlDate DlDate
+    ,t0.reflectedDate ReflectedDate
+    ,t0.errorBit ErrorBit
+FROM
+    FeedFolder t0
+WHERE
+    t0.id IN :id
+;", new { id = ids }).ToArray();
+        }
+
+        /// <inheritdoc />
+        public FeedFolder FindByEntityId(long entityId)
+        {
+            // The entity id is matched against feedFolderId. That column is not the row key, so
+            // several rows may share a value; only the first is returned, or null when none match.
+            return Account.FirstOrDefault<FeedFolder>(@"SELECT
+    t0.id Id
+    ,t0.accountId AccountId
+    ,t0.feedFolderId FeedFolderId
+    ,t0.feedFolderName FeedFolderName
+    ,t0.feedAttributeId FeedAttributeId
+    ,t0.feedAttributeName FeedAttributeName
+    ,t0.placeholderField PlaceholderField
+    ,t0.columnNo ColumnNo
+    ,t0.shape Shape
+    ,t0.status Status
+    ,t0.dlDate DlDate
+    ,t0.reflectedDate ReflectedDate
+    ,t0.errorBit ErrorBit
+FROM
+    FeedFolder t0
+WHERE
+    t0.feedFolderId = :entityId
+;", new { entityId });
+        }
+
+        /// <inheritdoc />
+        public FeedFolder[] GetAll()
+        {
+            // Loads all feed folder rows at once.
+            return Account.Query<FeedFolder>(@"SELECT
+    t0.id Id
+    ,t0.accountId AccountId
+    ,t0.feedFolderId FeedFolderId
+    ,t0.feedFolderName FeedFolderName
+    ,t0.feedAttributeId FeedAttributeId
+    ,t0.feedAttributeName FeedAttributeName
+    ,t0.placeholderField PlaceholderField
+    ,t0.columnNo ColumnNo
+    ,t0.shape Shape
+    ,t0.status Status
+    ,t0.dlDate DlDate
+    ,t0.reflectedDate ReflectedDate
+    ,t0.errorBit ErrorBit
+FROM
+    FeedFolder t0
+;").ToArray();
+        }
+
+        /// <inheritdoc />
+        public FeedFolder[] Get(int limit, int offset)
+        {
+            // Without an ORDER BY, paging follows SQLite's row order. A negative limit returns all
+            // remaining rows.
+            return Account.Query<FeedFolder>(@"SELECT
+    t0.id Id
+    ,t0.accountId AccountId
+    ,t0.feedFolderId FeedFolderId
+    ,t0.feedFolderName FeedFolderName
+    ,t0.feedAttributeId FeedAttributeId
+    ,t0.feedAttributeName FeedAttributeName
+    ,t0.placeholderField PlaceholderField
+    ,t0.columnNo ColumnNo
+    ,t0.shape Shape
+    ,t0.status Status
+    ,t0.dlDate DlDate
+    ,t0.reflectedDate ReflectedDate
+    ,t0.errorBit ErrorBit
+FROM
+    FeedFolder t0
+LIMIT 
+    :limit 
+OFFSET 
+    :offset
+;", new { limit, offset }).ToArray();
+        }
+
+        /// <inheritdoc />
+        public FeedFolder[] Get(
+            System.Linq.Expressions.Expression<System.Func<FeedFolder, bool>> whereCondition
+        )
+        {
+            // The WHERE text is generated by QueryHelper.SqlExpr for the FeedFolder entity type
+            // and concatenated into the query.
+            return Account.Query<FeedFolder>(@"SELECT
+    t0.id Id
+    ,t0.accountId AccountId
+    ,t0.feedFolderId FeedFolderId
+    ,t0.feedFolderName FeedFolderName
+    ,t0.feedAttributeId FeedAttributeId
+    ,t0.feedAttributeName FeedAttributeName
+    ,t0.placeholderField PlaceholderField
+    ,t0.columnNo ColumnNo
+    ,t0.shape Shape
+    ,t0.status Status
+    ,t0.dlDate DlDate
+    ,t0.reflectedDate ReflectedDate
+    ,t0.errorBit ErrorBit
+FROM
+    FeedFolder t0
+WHERE
+    " + QueryHelper.SqlExpr<FeedFolder>((EntityType)EntityInfo.SponsoredSearch.FeedFolder, whereCondition, true)
++ @"
+;").ToArray();
+        }
+
+        /// <inheritdoc />
+        public FeedFolder[] Get(
+            System.Linq.Expressions.Expression<System.Func<FeedFolder, bool>> whereCondition, int limit, int offset
+        )
+        {
+            // This uses the same generated condition, paged by the bound limit and offset.
+            return Account.Query<FeedFolder>(@"SELECT
+    t0.id Id
+    ,t0.accountId AccountId
+    ,t0.feedFolderId FeedFolderId
+    ,t0.feedFolderName FeedFolderName
+    ,t0.feedAttributeId FeedAttributeId
+    ,t0.feedAttributeName FeedAttributeName
+    ,t0.placeholderField PlaceholderField
+    ,t0.columnNo ColumnNo
+    ,t0.shape Shape
+    ,t0.status Status
+    ,t0.dlDate DlDate
+    ,t0.reflectedDate ReflectedDate
+    ,t0.errorBit ErrorBit
+FROM
+    FeedFolder t0
+WHERE
+    " + QueryHelper.SqlExpr<FeedFolder>((EntityType)EntityInfo.SponsoredSearch.FeedFolder, whereCondition, true)
++ @"
+LIMIT 
+    :limit 
+OFFSET 
+    :offset
+;", new { limit, offset }).ToArray();
+        }
+
+        /// <inheritdoc />
+        IEntity IRepository.FindById(long id)
+        {
+            // Non-generic IRepository entry points delegate to the typed methods and keep their
+            // null and empty results.
+            return FindById(id);
+        }
+
+        /// <inheritdoc />
+        IEntity IRepository.FindByEntityId(long entityId)
+        {
+            return FindByEntityId(entityId);
+        }
+
+        /// <inheritdoc />
+        IEntity[] IRepository.GetAll()
+        {
+            // Returned through array covariance. The array's runtime type is still FeedFolder[].
+            return GetAll();
+        }
+
+        /// <inheritdoc />
+        IEntity[] IRepository.Get(int limit, int offset)
+        {
+            return Get(limit, offset);
+        }
+    }
+}
