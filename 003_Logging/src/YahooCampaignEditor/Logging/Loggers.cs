@@ -49,7 +49,7 @@ namespace YahooCampaignEditor.Logging
 					// Minimum level Warning means Debug and Information calls are dropped. Files
 					// roll daily and at 10485760 bytes (10 MB), keeping 31; shared: true lets
 					// several processes write one file.
-					logger = (_tempLogger = new LoggerConfiguration().MinimumLevel.Is(LogEventLevel.Warning).WriteTo.File(TempLogFileDirectory + "\\\\SsCampaignEditorTemp.log", LogEventLevel.Verbose, "{Timestamp:yyyy-MM-dd HH:mm:ss.fff zzz} [{Level:u3}] [{ProcessName}:{ProcessId}] [{ThreadId}] {Message:lj}{NewLine}{Exception}", null, 10485760L, null, buffered: false, shared: true, null, RollingInterval.Day, rollOnFileSizeLimit: true, 31, null).Enrich.WithProcessName().Enrich.WithProcessId()
+					logger = (_tempLogger = new LoggerConfiguration().MinimumLevel.Is(LogEventLevel.Warning).WriteTo.File(Path.Combine(TempLogFileDirectory, "SsCampaignEditorTemp.log"), LogEventLevel.Verbose, "{Timestamp:yyyy-MM-dd HH:mm:ss.fff zzz} [{Level:u3}] [{ProcessName}:{ProcessId}] [{ThreadId}] {Message:lj}{NewLine}{Exception}", null, 10485760L, null, buffered: false, shared: true, null, RollingInterval.Day, rollOnFileSizeLimit: true, 31, null).Enrich.WithProcessName().Enrich.WithProcessId()
 						.Enrich.WithThreadId()
 						.Enrich.FromLogContext()
 						.CreateLogger());

@@ -46,7 +46,7 @@ namespace YahooCampaignEditor.Logging
             // Replaces the global Log.Logger as a side effect. Same format and 10 MB daily rolling
             // as the temp log, but only 10 files are kept.
             Log.Logger = new LoggerConfiguration().MinimumLevel.Is(LogEventLevel.Warning)
-                .WriteTo.File(_logRootPath + "\\\\SsCampaignEditor.log", LogEventLevel.Verbose,
+                .WriteTo.File(Path.Combine(_logRootPath, "SsCampaignEditor.log"), LogEventLevel.Verbose,
                     "{Timestamp:yyyy-MM-dd HH:mm:ss.fff zzz} [{Level:u3}] [{ProcessName}:{ProcessId}] [{ThreadId}] {Message:lj}{NewLine}{Exception}", null, 10485760L, null, false, true, null, RollingInterval.Day, true, 10, null)
                 .Enrich.WithProcessName()
                 .Enrich.WithProcessId()
@@ -68,7 +68,7 @@ namespace YahooCampaignEditor.Logging
             // the global one.
             Log.Logger = new LoggerConfiguration()
                 .MinimumLevel.Is(LogEventLevel.Warning)
-                .WriteTo.File(_logRootPath + "\\\\SsCampaignEditorZenriraError.log", LogEventLevel.Verbose, "{Timestamp:yyyy-MM-dd HH:mm:ss.fff zzz} [{Level:u3}] [{ProcessName}:{ProcessId}] [{ThreadId}] {Message:lj}{NewLine}{Exception}", null, 10485760L, null, false, true, null, RollingInterval.Day, true, 10, null)
+                .WriteTo.File(Path.Combine(_logRootPath, "SsCampaignEditorZenriraError.log"), LogEventLevel.Verbose, "{Timestamp:yyyy-MM-dd HH:mm:ss.fff zzz} [{Level:u3}] [{ProcessName}:{ProcessId}] [{ThreadId}] {Message:lj}{NewLine}{Exception}", null, 10485760L, null, false, true, null, RollingInterval.Day, true, 10, null)
                 .Enrich.WithProcessName()
                 .Enrich.WithProcessId()
                 .Enrich.WithThreadId()
@@ -80,10 +80,8 @@ namespace YahooCampaignEditor.Logging
 
         public override void Dispose()
         {
-            Serilog.Core.Logger logger;
-            // The shared field holds a YsaLogger, so this cast succeeds only if YsaLogger derives
-            // from Serilog.Core.Logger.
-            if ((logger = _sharedLogger as Serilog.Core.Logger) != null)
+            IDisposable logger;
+            if ((logger = _sharedLogger as IDisposable) != null)
             {
                 _sharedLogger = null;
                 logger.Dispose();

@@ -1,0 +1,12 @@
+using System.Windows;
+
+namespace CampaignEditor.App
+{
+    public partial class MainWindow : Window
+    {
+        public MainWindow()
+        {
+            InitializeComponent();
+        }
+    }
+}
