@@ -39,7 +39,7 @@ namespace CampaignEditor.SponsoredSearch
                 Campaign_CampaignName = new ConditionConstructionProperty("CampaignName", () =>
                     ConditionConstructionPropertyNames.AdGroupCriterion_CampaignName,
                     EntityTypeCollection.Instance.Campaign.CampaignName,
-                    SearchConditionGroupType.SEARCH, true, false,
+                    SearchConditionGroupType.Text, true, false,
                      masterName,
                     new [] {
 "Campaign",
@@ -60,7 +60,7 @@ namespace CampaignEditor.SponsoredSearch
                 AdGroup_AdGroupName = new ConditionConstructionProperty("AdGroupName", () =>
                     ConditionConstructionPropertyNames.AdGroupCriterion_AdGroupName,
                     EntityTypeCollection.Instance.AdGroup.AdGroupName,
-                    SearchConditionGroupType.SEARCH, true, false,
+                    SearchConditionGroupType.Text, true, false,
                      masterName,
                     new [] {
 "AdGroup",
@@ -77,7 +77,7 @@ namespace CampaignEditor.SponsoredSearch
                 AdGroupCriterion_UserStatus = new ConditionConstructionProperty("UserStatus", () =>
                     ConditionConstructionPropertyNames.AdGroupCriterion_UserStatus,
                     EntityTypeCollection.Instance.AdGroupCriterion.UserStatus,
-                    CampaignEditor.UI.Components.ConditionConstruction.Types.SearchConditionGroupType.MULTIPLESELECT, true, false,
+                    CampaignEditor.UI.Components.ConditionConstruction.Types.SearchConditionGroupType.Enum, true, false,
                      masterName,
                     new [] {
 "Campaign",
@@ -95,7 +95,7 @@ namespace CampaignEditor.SponsoredSearch
                 AdGroupCriterion_Text = new ConditionConstructionProperty("Text", () =>
                     ConditionConstructionPropertyNames.AdGroupCriterion_Text,
                     EntityTypeCollection.Instance.AdGroupCriterion.Text,
-                    CampaignEditor.UI.Components.ConditionConstruction.Types.SearchConditionGroupType.SEARCH, true, false,
+                    CampaignEditor.UI.Components.ConditionConstruction.Types.SearchConditionGroupType.Text, true, false,
                      masterName,
                     new [] {
 "AdGroupCriterion",
@@ -105,7 +105,7 @@ namespace CampaignEditor.SponsoredSearch
                 AdGroupCriterion_DestinationUrl = new ConditionConstructionProperty("DestinationUrl", () =>
                     ConditionConstructionPropertyNames.AdGroupCriterion_DestinationUrl,
                     EntityTypeCollection.Instance.AdGroupCriterion.DestinationUrl,
-                    CampaignEditor.UI.Components.ConditionConstruction.Types.SearchConditionGroupType.SEARCH, true, false,
+                    CampaignEditor.UI.Components.ConditionConstruction.Types.SearchConditionGroupType.Text, true, false,
                      masterName,
                     new [] {
 "AdGroupCriterion"},
@@ -113,7 +113,7 @@ namespace CampaignEditor.SponsoredSearch
                 AdGroupCriterion_ReviewDestinationUrl = new ConditionConstructionProperty("ReviewDestinationUrl", () =>
                     ConditionConstructionPropertyNames.AdGroupCriterion_ReviewDestinationUrl,
                     EntityTypeCollection.Instance.AdGroupCriterion.ReviewDestinationUrl,
-                    CampaignEditor.UI.Components.ConditionConstruction.Types.SearchConditionGroupType.SEARCH, true, false,
+                    CampaignEditor.UI.Components.ConditionConstruction.Types.SearchConditionGroupType.Text, true, false,
                      masterName,
                     new [] {
 "AdGroupCriterion"},
@@ -121,7 +121,7 @@ namespace CampaignEditor.SponsoredSearch
                 AdGroupCriterion_MaxCpc = new ConditionConstructionProperty("MaxCpc", () =>
                     ConditionConstructionPropertyNames.AdGroupCriterion_MaxCpc,
                     EntityTypeCollection.Instance.AdGroupCriterion.MaxCpc,
-                    CampaignEditor.UI.Components.ConditionConstruction.Types.SearchConditionGroupType.PRICERANGE, true, false,
+                    CampaignEditor.UI.Components.ConditionConstruction.Types.SearchConditionGroupType.Decimal, true, false,
                      masterName,
                     new [] {
 "AdGroup",
@@ -131,7 +131,7 @@ namespace CampaignEditor.SponsoredSearch
                 AdGroupCriterion_Matchtype = new ConditionConstructionProperty("Matchtype", () =>
                     ConditionConstructionPropertyNames.AdGroupCriterion_Matchtype,
                     EntityTypeCollection.Instance.AdGroupCriterion.Matchtype,
-                    CampaignEditor.UI.Components.ConditionConstruction.Types.SearchConditionGroupType.MULTIPLESELECT, true, false,
+                    CampaignEditor.UI.Components.ConditionConstruction.Types.SearchConditionGroupType.Enum, true, false,
                      masterName,
                     new [] {
 "AdGroupCriterion",
@@ -141,7 +141,7 @@ namespace CampaignEditor.SponsoredSearch
                 AdGroupCriterion_AdvancedUrl = new ConditionConstructionProperty("AdvancedUrl", () =>
                     ConditionConstructionPropertyNames.AdGroupCriterion_AdvancedUrl,
                     EntityTypeCollection.Instance.AdGroupCriterion.AdvancedUrl,
-                    CampaignEditor.UI.Components.ConditionConstruction.Types.SearchConditionGroupType.SEARCH, true, false,
+                    CampaignEditor.UI.Components.ConditionConstruction.Types.SearchConditionGroupType.Text, true, false,
                      masterName,
                     new [] {
 "AdGroupAd",
@@ -152,7 +152,7 @@ namespace CampaignEditor.SponsoredSearch
                 AdGroupCriterion_ReviewAdvancedUrl = new ConditionConstructionProperty("ReviewAdvancedUrl", () =>
                     ConditionConstructionPropertyNames.AdGroupCriterion_ReviewAdvancedUrl,
                     EntityTypeCollection.Instance.AdGroupCriterion.ReviewAdvancedUrl,
-                    CampaignEditor.UI.Components.ConditionConstruction.Types.SearchConditionGroupType.SEARCH, true, false,
+                    CampaignEditor.UI.Components.ConditionConstruction.Types.SearchConditionGroupType.Text, true, false,
                      masterName,
                     new [] {
 "AdGroupCriterion",
@@ -162,7 +162,7 @@ namespace CampaignEditor.SponsoredSearch
                 AdGroupCriterion_AdvancedMobileUrl = new ConditionConstructionProperty("AdvancedMobileUrl", () =>
                     ConditionConstructionPropertyNames.AdGroupCriterion_AdvancedMobileUrl,
                     EntityTypeCollection.Instance.AdGroupCriterion.AdvancedMobileUrl,
-                    CampaignEditor.UI.Components.ConditionConstruction.Types.SearchConditionGroupType.SEARCH, true, false,
+                    CampaignEditor.UI.Components.ConditionConstruction.Types.SearchConditionGroupType.Text, true, false,
                      masterName,
                     new [] {
 "AdGroupAd",
@@ -173,7 +173,7 @@ namespace CampaignEditor.SponsoredSearch
                 AdGroupCriterion_ReviewAdvancedMobileUrl = new ConditionConstructionProperty("ReviewAdvancedMobileUrl", () =>
                     ConditionConstructionPropertyNames.AdGroupCriterion_ReviewAdvancedMobileUrl,
                     EntityTypeCollection.Instance.AdGroupCriterion.ReviewAdvancedMobileUrl,
-                    CampaignEditor.UI.Components.ConditionConstruction.Types.SearchConditionGroupType.SEARCH, true, false,
+                    CampaignEditor.UI.Components.ConditionConstruction.Types.SearchConditionGroupType.Text, true, false,
                      masterName,
                     new [] {
 "AdGroupCriterion",
@@ -183,7 +183,7 @@ namespace CampaignEditor.SponsoredSearch
                 AdGroupCriterion_TrackingUrl = new ConditionConstructionProperty("TrackingUrl", () =>
                     ConditionConstructionPropertyNames.AdGroupCriterion_TrackingUrl,
                     EntityTypeCollection.Instance.AdGroupCriterion.TrackingUrl,
-                    CampaignEditor.UI.Components.ConditionConstruction.Types.SearchConditionGroupType.SEARCH, true, false,
+                    CampaignEditor.UI.Components.ConditionConstruction.Types.SearchConditionGroupType.Text, true, false,
                      masterName,
                     new [] {
 "Campaign",
@@ -196,7 +196,7 @@ namespace CampaignEditor.SponsoredSearch
                 AdGroupCriterion_ReviewTrackingUrl = new ConditionConstructionProperty("ReviewTrackingUrl", () =>
                     ConditionConstructionPropertyNames.AdGroupCriterion_ReviewTrackingUrl,
                     EntityTypeCollection.Instance.AdGroupCriterion.ReviewTrackingUrl,
-                    CampaignEditor.UI.Components.ConditionConstruction.Types.SearchConditionGroupType.SEARCH, true, false,
+                    CampaignEditor.UI.Components.ConditionConstruction.Types.SearchConditionGroupType.Text, true, false,
                      masterName,
                     new [] {
 "Campaign",
@@ -208,7 +208,7 @@ namespace CampaignEditor.SponsoredSearch
                 AdGroupCriterion_CustomParameters = new ConditionConstructionProperty("CustomParameters", () =>
                     ConditionConstructionPropertyNames.AdGroupCriterion_CustomParameters,
                     EntityTypeCollection.Instance.AdGroupCriterion.CustomParameters,
-                    CampaignEditor.UI.Components.ConditionConstruction.Types.SearchConditionGroupType.SEARCH, true, false,
+                    CampaignEditor.UI.Components.ConditionConstruction.Types.SearchConditionGroupType.Text, true, false,
                      masterName,
                     new [] {
 "Campaign",
@@ -221,7 +221,7 @@ namespace CampaignEditor.SponsoredSearch
                 AdGroupCriterion_ReviewCustomParameters = new ConditionConstructionProperty("ReviewCustomParameters", () =>
                     ConditionConstructionPropertyNames.AdGroupCriterion_ReviewCustomParameters,
                     EntityTypeCollection.Instance.AdGroupCriterion.ReviewCustomParameters,
-                    CampaignEditor.UI.Components.ConditionConstruction.Types.SearchConditionGroupType.SEARCH, true, false,
+                    CampaignEditor.UI.Components.ConditionConstruction.Types.SearchConditionGroupType.Text, true, false,
                      masterName,
                     new [] {
 "Campaign",
@@ -233,7 +233,7 @@ namespace CampaignEditor.SponsoredSearch
                 Campaign_CampaignId = new ConditionConstructionProperty("CampaignId", () =>
                     ConditionConstructionPropertyNames.AdGroupCriterion_CampaignId,
                     EntityTypeCollection.Instance.Campaign.CampaignId,
-                    CampaignEditor.UI.Components.ConditionConstruction.Types.SearchConditionGroupType.NUMBERRANGE, true, false,
+                    CampaignEditor.UI.Components.ConditionConstruction.Types.SearchConditionGroupType.Id, true, false,
                      masterName,
                     new [] {
 "Campaign",
@@ -254,7 +254,7 @@ namespace CampaignEditor.SponsoredSearch
                 AdGroup_AdGroupId = new ConditionConstructionProperty("AdGroupId", () =>
                     ConditionConstructionPropertyNames.AdGroupCriterion_AdGroupId,
                     EntityTypeCollection.Instance.AdGroup.AdGroupId,
-                    CampaignEditor.UI.Components.ConditionConstruction.Types.SearchConditionGroupType.NUMBERRANGE, true, false,
+                    CampaignEditor.UI.Components.ConditionConstruction.Types.SearchConditionGroupType.Id, true, false,
                      masterName,
                     new [] {
 "AdGroup",
@@ -271,7 +271,7 @@ namespace CampaignEditor.SponsoredSearch
                 AdGroupCriterion_CriterionId = new ConditionConstructionProperty("CriterionId", () =>
                     ConditionConstructionPropertyNames.AdGroupCriterion_CriterionId,
                     EntityTypeCollection.Instance.AdGroupCriterion.CriterionId,
-                    CampaignEditor.UI.Components.ConditionConstruction.Types.SearchConditionGroupType.NUMBERRANGE, true, false,
+                    CampaignEditor.UI.Components.ConditionConstruction.Types.SearchConditionGroupType.Id, true, false,
                      masterName,
                     new [] {
 "AdGroupCriterion",
@@ -281,7 +281,7 @@ namespace CampaignEditor.SponsoredSearch
                 AdGroupCriterion_CampaignTrackId = new ConditionConstructionProperty("CampaignTrackId", () =>
                     ConditionConstructionPropertyNames.AdGroupCriterion_CampaignTrackId,
                     EntityTypeCollection.Instance.AdGroupCriterion.CampaignTrackId,
-                    CampaignEditor.UI.Components.ConditionConstruction.Types.SearchConditionGroupType.NUMBERRANGE, true, false,
+                    CampaignEditor.UI.Components.ConditionConstruction.Types.SearchConditionGroupType.Id, true, false,
                      masterName,
                     new [] {
 "Campaign",
@@ -299,7 +299,7 @@ namespace CampaignEditor.SponsoredSearch
                 AdGroupCriterion_AdGroupTrackId = new ConditionConstructionProperty("AdGroupTrackId", () =>
                     ConditionConstructionPropertyNames.AdGroupCriterion_AdGroupTrackId,
                     EntityTypeCollection.Instance.AdGroupCriterion.AdGroupTrackId,
-                    CampaignEditor.UI.Components.ConditionConstruction.Types.SearchConditionGroupType.NUMBERRANGE, true, false,
+                    CampaignEditor.UI.Components.ConditionConstruction.Types.SearchConditionGroupType.Id, true, false,
                      masterName,
                     new [] {
 "AdGroup",
@@ -314,7 +314,7 @@ namespace CampaignEditor.SponsoredSearch
                 AdGroupCriterion_CriterionTrackId = new ConditionConstructionProperty("CriterionTrackId", () =>
                     ConditionConstructionPropertyNames.AdGroupCriterion_CriterionTrackId,
                     EntityTypeCollection.Instance.AdGroupCriterion.CriterionTrackId,
-                    CampaignEditor.UI.Components.ConditionConstruction.Types.SearchConditionGroupType.NUMBERRANGE, true, false,
+                    CampaignEditor.UI.Components.ConditionConstruction.Types.SearchConditionGroupType.Id, true, false,
                      masterName,
                     new [] {
 "AdGroupCriterion"},
@@ -322,7 +322,7 @@ namespace CampaignEditor.SponsoredSearch
                 AdGroupCriterion_ApprovalStatus = new ConditionConstructionProperty("ApprovalStatus", () =>
                     ConditionConstructionPropertyNames.AdGroupCriterion_ApprovalStatus,
                     EntityTypeCollection.Instance.AdGroupCriterion.ApprovalStatus,
-                    CampaignEditor.UI.Components.ConditionConstruction.Types.SearchConditionGroupType.MULTIPLESELECT, true, false,
+                    CampaignEditor.UI.Components.ConditionConstruction.Types.SearchConditionGroupType.Enum, true, false,
                      masterName,
                     new [] {
 "Campaign",
@@ -338,7 +338,7 @@ namespace CampaignEditor.SponsoredSearch
                 AdGroupCriterion_DisapprovalReasonCodes = new ConditionConstructionProperty("DisapprovalReasonCodes", () =>
                     ConditionConstructionPropertyNames.AdGroupCriterion_DisapprovalReasonCodes,
                     EntityTypeCollection.Instance.AdGroupCriterion.DisapprovalReasonCodes,
-                    CampaignEditor.UI.Components.ConditionConstruction.Types.SearchConditionGroupType.SEARCH, true, false,
+                    CampaignEditor.UI.Components.ConditionConstruction.Types.SearchConditionGroupType.Text, true, false,
                      masterName,
                     new [] {
 "Campaign",
@@ -354,7 +354,7 @@ namespace CampaignEditor.SponsoredSearch
                 AdGroupCriterion_TrademarkStatus = new ConditionConstructionProperty("TrademarkStatus", () =>
                     ConditionConstructionPropertyNames.AdGroupCriterion_TrademarkStatus,
                     EntityTypeCollection.Instance.AdGroupCriterion.TrademarkStatus,
-                    CampaignEditor.UI.Components.ConditionConstruction.Types.SearchConditionGroupType.SEARCH, true, false,
+                    CampaignEditor.UI.Components.ConditionConstruction.Types.SearchConditionGroupType.Text, true, false,
                      masterName,
                     new [] {
 "AdGroupAd",
@@ -364,7 +364,7 @@ namespace CampaignEditor.SponsoredSearch
                 AdGroupCriterion_LabelNames = new ConditionConstructionProperty("LabelNames", () =>
                     ConditionConstructionPropertyNames.AdGroupCriterion_LabelNames,
                     EntityTypeCollection.Instance.AdGroupCriterion.LabelName,
-                    CampaignEditor.UI.Components.ConditionConstruction.Types.SearchConditionGroupType.SEARCH, true, false,
+                    CampaignEditor.UI.Components.ConditionConstruction.Types.SearchConditionGroupType.Text, true, false,
                      masterName,
                     new [] {
 "Campaign",

@@ -50,7 +50,7 @@ namespace CampaignEditor.SponsoredSearch
                                                                                                                  "BiddingStrategyType"
                                                                                                                , () => { return ConditionConstructionPropertyNames.BiddingStrategy_BiddingStrategyType; }
                                                                                                                , EntityTypeCollection.Instance.BiddingStrategy.BiddingStrategyType
-                                                                                                               , SearchConditionGroupType.Selection
+                                                                                                               , SearchConditionGroupType.Enum
                                                                                                                , true
                                                                                                                , false
                                                                                                                , masterName
@@ -65,7 +65,7 @@ namespace CampaignEditor.SponsoredSearch
                                                                                                                  "BidCeiling"
                                                                                                                , () => { return ConditionConstructionPropertyNames.BiddingStrategy_BidCeiling; }
                                                                                                                , EntityTypeCollection.Instance.BiddingStrategy.BidCeiling
-                                                                                                               , SearchConditionGroupType.Numeric
+                                                                                                               , SearchConditionGroupType.Decimal
                                                                                                                , true
                                                                                                                , false
                                                                                                                , masterName
@@ -79,7 +79,7 @@ namespace CampaignEditor.SponsoredSearch
                                                                                                                  "BidFloor"
                                                                                                                , () => { return ConditionConstructionPropertyNames.BiddingStrategy_BidFloor; }
                                                                                                                , EntityTypeCollection.Instance.BiddingStrategy.BidFloor
-                                                                                                               , SearchConditionGroupType.Numeric
+                                                                                                               , SearchConditionGroupType.Decimal
                                                                                                                , true
                                                                                                                , false
                                                                                                                , masterName
@@ -93,7 +93,7 @@ namespace CampaignEditor.SponsoredSearch
                                                                                                                  "TargetCpa"
                                                                                                                , () => { return ConditionConstructionPropertyNames.BiddingStrategy_TargetCpa; }
                                                                                                                , EntityTypeCollection.Instance.BiddingStrategy.TargetCpa
-                                                                                                               , SearchConditionGroupType.Numeric
+                                                                                                               , SearchConditionGroupType.Decimal
                                                                                                                , true
                                                                                                                , false
                                                                                                                , masterName
@@ -107,7 +107,7 @@ namespace CampaignEditor.SponsoredSearch
                                                                                                                  "TargetRoas"
                                                                                                                , () => { return ConditionConstructionPropertyNames.BiddingStrategy_TargetRoas; }
                                                                                                                , EntityTypeCollection.Instance.BiddingStrategy.TargetRoas
-                                                                                                               , SearchConditionGroupType.Numeric
+                                                                                                               , SearchConditionGroupType.Decimal
                                                                                                                , true
                                                                                                                , false
                                                                                                                , masterName
@@ -122,7 +122,7 @@ namespace CampaignEditor.SponsoredSearch
                                                                                                                  "TargetImpressionShareLocation"
                                                                                                                , () => { return ConditionConstructionPropertyNames.BiddingStrategy_TargetImpressionShareLocation; }
                                                                                                                , EntityTypeCollection.Instance.BiddingStrategy.TargetImpressionShareLocation
-                                                                                                               , SearchConditionGroupType.Selection
+                                                                                                               , SearchConditionGroupType.Enum
                                                                                                                , true
                                                                                                                , false
                                                                                                                , masterName
@@ -136,7 +136,7 @@ namespace CampaignEditor.SponsoredSearch
                                                                                                                  "TargetImpressionShare"
                                                                                                                , () => { return ConditionConstructionPropertyNames.BiddingStrategy_TargetImpressionShare; }
                                                                                                                , EntityTypeCollection.Instance.BiddingStrategy.TargetImpressionShare
-                                                                                                               , SearchConditionGroupType.Percentage
+                                                                                                               , SearchConditionGroupType.Decimal
                                                                                                                , true
                                                                                                                , false
                                                                                                                , masterName

@@ -29,7 +29,7 @@ namespace CampaignEditor.SponsoredSearch
                         propertyName: "CampaignName",
                         propertyDisplayName: () => ConditionConstructionPropertyNames.CampaignCriterion_CampaignName,
                         entityPropertyInfo: EntityTypeCollection.Instance.Campaign.CampaignName,
-                        successorGroupType: SearchConditionGroupType.Condition, 
+                        successorGroupType: SearchConditionGroupType.Text, 
                         canFilter: true,  
                         initialTarget: false, 
                         parentName: masterName , 
@@ -56,7 +56,7 @@ namespace CampaignEditor.SponsoredSearch
                         propertyName: "AdGroupName",
                         propertyDisplayName: () => ConditionConstructionPropertyNames.CampaignCriterion_AdGroupName,
                         entityPropertyInfo: EntityTypeCollection.Instance.AdGroup.AdGroupName,
-                         successorGroupType: SearchConditionGroupType.Condition, 
+                         successorGroupType: SearchConditionGroupType.Text, 
                          canFilter: true,  
                          initialTarget: false, 
                          parentName: masterName , 
@@ -79,7 +79,7 @@ namespace CampaignEditor.SponsoredSearch
                         propertyName: "Text",
                         propertyDisplayName: () => ConditionConstructionPropertyNames.CampaignCriterion_Text,
                         entityPropertyInfo: EntityTypeCollection.Instance.CampaignCriterion.Text,
-                        successorGroupType: SearchConditionGroupType.Condition, 
+                        successorGroupType: SearchConditionGroupType.Text, 
                         canFilter: true,  
                         initialTarget: false, 
                         parentName: masterName , 
@@ -95,7 +95,7 @@ namespace CampaignEditor.SponsoredSearch
                         propertyName: "Matchtype",
                         propertyDisplayName: () => ConditionConstructionPropertyNames.CampaignCriterion_Matchtype,
                         entityPropertyInfo: EntityTypeCollection.Instance.CampaignCriterion.Matchtype,
-                        successorGroupType: SearchConditionGroupType.Select, 
+                        successorGroupType: SearchConditionGroupType.Enum, 
                         canFilter: true,  
                         initialTarget: false, 
                         parentName: masterName , 
@@ -111,7 +111,7 @@ namespace CampaignEditor.SponsoredSearch
                         propertyName: "CampaignId",
                         propertyDisplayName: () => ConditionConstructionPropertyNames.CampaignCriterion_CampaignId,
                         entityPropertyInfo: EntityTypeCollection.Instance.Campaign.CampaignId,
-                        successorGroupType: SearchConditionGroupType.NumericCondition, 
+                        successorGroupType: SearchConditionGroupType.Id, 
                         canFilter: true,  
                         initialTarget: false, 
                         parentName: masterName , 
@@ -138,7 +138,7 @@ namespace CampaignEditor.SponsoredSearch
                         propertyName: "AdGroupId",
                         propertyDisplayName: () => ConditionConstructionPropertyNames.CampaignCriterion_AdGroupId,
                         entityPropertyInfo: EntityTypeCollection.Instance.AdGroup.AdGroupId,
-                         successorGroupType: SearchConditionGroupType.NumericCondition, 
+                         successorGroupType: SearchConditionGroupType.Id, 
                          canFilter: true,  
                          initialTarget: false, 
                          parentName: masterName , 
@@ -161,7 +161,7 @@ namespace CampaignEditor.SponsoredSearch
                         propertyName: "CriterionId",
                         propertyDisplayName: () => ConditionConstructionPropertyNames.CampaignCriterion_CriterionId,
                         entityPropertyInfo: EntityTypeCollection.Instance.CampaignCriterion.CriterionId,
-                        successorGroupType: SearchConditionGroupType.NumericCondition, 
+                        successorGroupType: SearchConditionGroupType.Id, 
                         canFilter: true,  
                         initialTarget: false, 
                         parentName: masterName , 
@@ -184,7 +184,7 @@ namespace CampaignEditor.SponsoredSearch
         public ConditionConstructionProperty AdGroup_AdGroupName { get; private set; }
         public ConditionConstructionProperty CampaignCriterion_Text { get; private set; }
         /// <summary>
-        /// Match type takes SearchConditionGroupType.Select rather than Condition, so its successor
+        /// Match type takes SearchConditionGroupType.Enum rather than Text, so its successor
         /// group is a pick list instead of a text comparison.
         /// </summary>
         public ConditionConstructionProperty CampaignCriterion_Matchtype { get; private set; }

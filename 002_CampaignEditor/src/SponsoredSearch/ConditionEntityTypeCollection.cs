@@ -29,151 +29,151 @@ namespace CampaignEditor.SponsoredSearch
             // first and last strings are the same identifier. If any entry's constructor throws,
             // the static initializer of Instance fails, and every later access to Instance throws
             // TypeInitializationException for the life of the process.
-            Collection = new List<ConditionConstructionMaster>
+            Collection = new ConditionConstructionMaster[]
             {
                 Campaign = new CampaignConditionEntityType(
                             "Campaign",
                             () => Resources.ConditionConstructionPropertyNames.Group_Campaign,
                             () => Resources.ConditionConstructionPropertyNames.Entity_Campaign,
-                            "Campaign"),
+                            new[] { "Campaign" }),
                                 
                 AdGroup = new AdGroupConditionEntityType(
                             "AdGroup",
                             () => Resources.ConditionConstructionPropertyNames.Group_AdGroup,
                             () => Resources.ConditionConstructionPropertyNames.Entity_AdGroup,
-                            "AdGroup"),
+                            new[] { "AdGroup" }),
                                 
                 AdGroupAd = new AdGroupAdConditionEntityType(
                             "AdGroupAd",
                             () => Resources.ConditionConstructionPropertyNames.Group_AdGroupAd,
                             () => Resources.ConditionConstructionPropertyNames.Entity_AdGroupAd,
-                            "AdGroupAd"),
+                            new[] { "AdGroupAd" }),
                                 
                 AdGroupCriterion = new AdGroupCriterionConditionEntityType(
                             "AdGroupCriterion",
                             () => Resources.ConditionConstructionPropertyNames.Group_AdGroupCriterion,
                             () => Resources.ConditionConstructionPropertyNames.Entity_AdGroupCriterion,
-                            "AdGroupCriterion"),
+                            new[] { "AdGroupCriterion" }),
                                 
                 CampaignCriterion = new CampaignCriterionConditionEntityType(
                             "CampaignCriterion",
                             () => Resources.ConditionConstructionPropertyNames.Group_CampaignCriterion,
                             () => Resources.ConditionConstructionPropertyNames.Entity_CampaignCriterion,
-                            "CampaignCriterion"),
+                            new[] { "CampaignCriterion" }),
                                 
                 CampaignSharedSet = new CampaignSharedSetConditionEntityType(
                             "CampaignSharedSet",
                             () => Resources.ConditionConstructionPropertyNames.Group_CampaignSharedSet,
                             () => Resources.ConditionConstructionPropertyNames.Entity_CampaignSharedSet,
-                            "CampaignSharedSet"),
+                            new[] { "CampaignSharedSet" }),
                                 
                 FeedItemQuickLink = new FeedItemQuickLinkConditionEntityType(
                             "FeedItemQuickLink",
                             () => Resources.ConditionConstructionPropertyNames.Group_FeedItemQuickLink,
                             () => Resources.ConditionConstructionPropertyNames.Entity_FeedItemQuickLink,
-                            "FeedItemQuickLink"),
+                            new[] { "FeedItemQuickLink" }),
                                 
                 FeedItemPhoneNumber = new FeedItemPhoneNumberConditionEntityType(
                             "FeedItemPhoneNumber",
                             () => Resources.ConditionConstructionPropertyNames.Group_FeedItemPhoneNumber,
                             () => Resources.ConditionConstructionPropertyNames.Entity_FeedItemPhoneNumber,
-                            "FeedItemPhoneNumber"),
+                            new[] { "FeedItemPhoneNumber" }),
                                 
                 FeedItemCallout = new FeedItemCalloutConditionEntityType(
                             "FeedItemCallout",
                             () => Resources.ConditionConstructionPropertyNames.Group_FeedItemCallout,
                             () => Resources.ConditionConstructionPropertyNames.Entity_FeedItemCallout,
-                            "FeedItemCallout"),
+                            new[] { "FeedItemCallout" }),
                                 
                 FeedItemStructuredSnippet = new FeedItemStructuredSnippetConditionEntityType(
                             "FeedItemStructuredSnippet",
                             () => Resources.ConditionConstructionPropertyNames.Group_FeedItemStructuredSnippet,
                             () => Resources.ConditionConstructionPropertyNames.Entity_FeedItemStructuredSnippet,
-                            "FeedItemStructuredSnippet"),
+                            new[] { "FeedItemStructuredSnippet" }),
                                 
                 GeoTarget = new GeoTargetConditionEntityType(
                             "GeoTarget",
                             () => Resources.ConditionConstructionPropertyNames.Group_GeoTarget,
                             () => Resources.ConditionConstructionPropertyNames.Entity_GeoTarget,
-                            "GeoTarget"),
+                            new[] { "GeoTarget" }),
                                     
                 DayOfTheWeekTimeZone = new DayOfTheWeekTimeZoneConditionEntityType(
                             "DayOfTheWeekTimeZone",
                             () => Resources.ConditionConstructionPropertyNames.Group_DayOfTheWeekTimeZone,
                             () => Resources.ConditionConstructionPropertyNames.Entity_DayOfTheWeekTimeZone,
-                            "DayOfTheWeekTimeZone"),
+                            new[] { "DayOfTheWeekTimeZone" }),
                                     
                 RetargetingListAssociations = new RetargetingListAssociationsConditionEntityType(
                             "RetargetingListAssociations",
                             () => Resources.ConditionConstructionPropertyNames.Group_RetargetingListAssociations,
                             () => Resources.ConditionConstructionPropertyNames.Entity_RetargetingListAssociations,
-                            "RetargetingListAssociations"),
+                            new[] { "RetargetingListAssociations" }),
                                     
                 PageFeedTarget = new PageFeedTargetConditionEntityType(
                             "PageFeedTarget",
                             () => Resources.ConditionConstructionPropertyNames.Group_PageFeedTarget,
                             () => Resources.ConditionConstructionPropertyNames.Entity_PageFeedTarget,
-                            "PageFeedTarget"),
+                            new[] { "PageFeedTarget" }),
                                 
                 SharedQuickLink = new SharedQuickLinkConditionEntityType(
                             "SharedQuickLink",
                             () => Resources.ConditionConstructionPropertyNames.Group_SharedQuickLink,
                             () => Resources.ConditionConstructionPropertyNames.Entity_SharedQuickLink,
-                            "SharedQuickLink"),
+                            new[] { "SharedQuickLink" }),
                                 
                 SharedPhoneNumber = new SharedPhoneNumberConditionEntityType(
                             "SharedPhoneNumber",
                             () => Resources.ConditionConstructionPropertyNames.Group_SharedPhoneNumber,
                             () => Resources.ConditionConstructionPropertyNames.Entity_SharedPhoneNumber,
-                            "SharedPhoneNumber"),
+                            new[] { "SharedPhoneNumber" }),
                                 
                 SharedCallout = new SharedCalloutConditionEntityType(
                             "SharedCallout",
                             () => Resources.ConditionConstructionPropertyNames.Group_SharedCallout,
                             () => Resources.ConditionConstructionPropertyNames.Entity_SharedCallout,
-                            "SharedCallout"),
+                            new[] { "SharedCallout" }),
                                 
                 SharedStructuredSnippet = new SharedStructuredSnippetConditionEntityType(
                             "SharedStructuredSnippet",
                             () => Resources.ConditionConstructionPropertyNames.Group_SharedStructuredSnippet,
                             () => Resources.ConditionConstructionPropertyNames.Entity_SharedStructuredSnippet,
-                            "SharedStructuredSnippet"),
+                            new[] { "SharedStructuredSnippet" }),
                                 
                 RetargetingList = new RetargetingListConditionEntityType(
                             "RetargetingList",
                             () => Resources.ConditionConstructionPropertyNames.Group_RetargetingList,
                             () => Resources.ConditionConstructionPropertyNames.Entity_RetargetingList,
-                            "RetargetingList"),
+                            new[] { "RetargetingList" }),
                                 
                 BiddingStrategy = new BiddingStrategyConditionEntityType(
                             "BiddingStrategy",
                             () => Resources.ConditionConstructionPropertyNames.Group_BiddingStrategy,
                             () => Resources.ConditionConstructionPropertyNames.Entity_BiddingStrategy,
-                            "BiddingStrategy"),
+                            new[] { "BiddingStrategy" }),
                                 
                 AccountShared = new AccountSharedConditionEntityType(
                             "AccountShared",
                             () => Resources.ConditionConstructionPropertyNames.Group_AccountShared,
                             () => Resources.ConditionConstructionPropertyNames.Entity_AccountShared,
-                            "AccountShared"),
+                            new[] { "AccountShared" }),
                                 
                 SharedCriterion = new SharedCriterionConditionEntityType(
                             "SharedCriterion",
                             () => Resources.ConditionConstructionPropertyNames.Group_SharedCriterion,
                             () => Resources.ConditionConstructionPropertyNames.Entity_SharedCriterion,
-                            "SharedCriterion"),
+                            new[] { "SharedCriterion" }),
                                 
                 SharedPageFeed = new SharedPageFeedConditionEntityType(
                             "SharedPageFeed",
                             () => Resources.ConditionConstructionPropertyNames.Group_SharedPageFeed,
                             () => Resources.ConditionConstructionPropertyNames.Entity_SharedPageFeed,
-                            "SharedPageFeed"),
+                            new[] { "SharedPageFeed" }),
                                 
                 SharedLabel = new SharedLabelConditionEntityType(
                             "SharedLabel",
                             () => Resources.ConditionConstructionPropertyNames.Group_SharedLabel,
                             () => Resources.ConditionConstructionPropertyNames.Entity_SharedLabel,
-                            "SharedLabel"),
+                            new[] { "SharedLabel" }),
             };
         }
 
