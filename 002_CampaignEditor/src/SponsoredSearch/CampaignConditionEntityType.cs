@@ -1,7 +1,6 @@
 using CampaignEditor.UI.Components.ConditionConstruction.Types;
 using CampaignEditor.UI.Controls.ConditionConstruction.Common;
 using CampaignEditor.UI.Controls.ConditionConstruction.Resources;
-using CampaignEditor.UI.Controls.ConditionConstruction.TargetEntities;
 using System;
 using CampaignEditor.Code.SponsoredSearch;
 

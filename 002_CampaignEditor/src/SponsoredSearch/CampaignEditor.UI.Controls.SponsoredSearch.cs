@@ -1,7 +1,5 @@
-using CampaignEditor.Base.DataModel.ConditionsConstruction;
 using CampaignEditor.Code.SponsoredSearch;
 using CampaignEditor.Code.SponsoredSearch.Common;
-using CampaignEditor.Code.SponsoredSearch.Review.Common;
 using CampaignEditor.EntityInfo;
 using System;
 using System.Runtime.CompilerServices;
@@ -9,7 +7,6 @@ using System.Windows;
 using System.Windows.Controls;
 using CampaignEditor.UI.Components.ConditionConstruction.Types;
 using CampaignEditor.UI.Controls.ConditionConstruction.Common;
-using CampaignEditor.UI.Controls.ConditionConstruction.Controllers;
 using CampaignEditor.UI.Controls.ConditionConstruction.Resources;
 
 namespace CampaignEditor.SponsoredSearch

@@ -1,5 +1,4 @@
 using System;
-using CampaignEditor.Base;
 using CampaignEditor.UI.Components.ConditionConstruction.Types;
 using CampaignEditor.UI.Controls.ConditionConstruction.Common;
 using Resources = CampaignEditor.UI.Controls.ConditionConstruction.Resources;
