@@ -1,4 +1,3 @@
-using CampaignEditor.Data.Mappings;
 using System;
 using System.Linq;
 using System.Linq.Expressions;
@@ -215,7 +214,7 @@ OFFSET
 FROM
     AdGroupEntitiesStatus t0
 WHERE
-    " + QueryHelper.SqlExpr((CampaignEditor.EntityType)SponsoredSearch.AdGroupEntitiesStatus, whereCondition, true) + @"
+    " + QueryHelper.SqlExpr((CampaignEditor.EntityType)EntityInfo.SponsoredSearch.AdGroupEntitiesStatus, whereCondition, true) + @"
 ;";
 			
 			
@@ -245,7 +244,7 @@ WHERE
 FROM
     AdGroupEntitiesStatus t0
 WHERE
-    " + QueryHelper.SqlExpr((CampaignEditor.EntityType)SponsoredSearch.AdGroupEntitiesStatus, whereCondition, true) + @"
+    " + QueryHelper.SqlExpr((CampaignEditor.EntityType)EntityInfo.SponsoredSearch.AdGroupEntitiesStatus, whereCondition, true) + @"
 LIMIT 
     :limit 
 OFFSET 

@@ -7,7 +7,6 @@ using QueryHelper = CampaignEditor.Data.Queries.QueryHelper;
 namespace CampaignEditor.Data.Repositories
 {
     using CampaignEditor.Code.SponsoredSearch;
-    using CampaignEditor.Code.SponsoredSearch.AdGroup;
     using CampaignEditor.Code.SponsoredSearch.Common;
     using CampaignEditor.Data.Helpers;
     using CampaignEditor.EntityInfo;
@@ -619,16 +618,16 @@ OFFSET
                 AccountId = accountId,
                 CampaignId = campaignId,
                 AdGroupName = AdGroupDataHelper.GetDummyName(Account, CodeMasterService),
-                UserStatus = UserStatuses.Paused,
+                UserStatus = UserStatus.Paused,
                 KeywordMaxCpc = null,
-                Shape = EntityShapes.Created,
-                Status = EntityStatuses.Active,
+                Shape = EntityShape.Created,
+                Status = EntityStatus.Active,
                 AdServingOptimizationStatus = AdGroup_AdServingOptimizationStatuses.OptimizeforclicksDescription,
                 PlatformType = null,
                 BidMultiplier = null,
                 TrackingUrl = null,
                 CustomParameters = null,
-                TargetAll = TargetAlls.Disable,
+                TargetAll = TargetAll.Disable,
             };
 
             return EntityStore.Add(entity);
@@ -649,12 +648,12 @@ OFFSET
                                         AdGroupName = value.AdGroupName,
                                         UserStatus = value.UserStatus,
                                         KeywordMaxCpc = value.KeywordMaxCpc,
-                                        Shape = EntityShapes.Created,
-                                        Status = EntityStatuses.Active,
+                                        Shape = EntityShape.Created,
+                                        Status = EntityStatus.Active,
                                         BidMultiplier = value.BidMultiplier,
                                         DeleteFlag = 0,
                                         ErrorColumnInfo = 0,
-                                        ErrorBit = ErrorBits.New,
+                                        ErrorBit = ErrorBit.New,
                                         TrackingUrl = value.TrackingUrl,
                                         CustomParameters = value.CustomParameters,
                                         TargetAll = value.TargetAll,

@@ -9,7 +9,6 @@ using CampaignEditor.Models.Entities;
 using CampaignEditor.Models.Services;
 using CampaignEditor.EntityInfo;
 using CampaignEditor;
-using CampaignEditor.Types;
 using CampaignEditor.Data.Queries;
 
 namespace CampaignEditor.Data.Repositories
@@ -661,7 +660,7 @@ OFFSET
 FROM
     FeedItemAdCustomizer t0
 WHERE
-    " + QueryHelper.SqlExpr<FeedItemAdCustomizer>((EntityType)SponsoredSearch.FeedItemAdCustomizer, whereCondition, true) + @"
+    " + QueryHelper.SqlExpr<FeedItemAdCustomizer>((EntityType)EntityInfo.SponsoredSearch.FeedItemAdCustomizer, whereCondition, true) + @"
 ;").ToArray();
 		}
 
@@ -771,7 +770,7 @@ WHERE
 FROM
     FeedItemAdCustomizer t0
 WHERE
-    " + QueryHelper.SqlExpr<FeedItemAdCustomizer>((EntityType)SponsoredSearch.FeedItemAdCustomizer, whereCondition, true) + @"
+    " + QueryHelper.SqlExpr<FeedItemAdCustomizer>((EntityType)EntityInfo.SponsoredSearch.FeedItemAdCustomizer, whereCondition, true) + @"
 LIMIT 
     :limit 
 OFFSET 

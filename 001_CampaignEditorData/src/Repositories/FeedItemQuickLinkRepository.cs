@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Linq.Expressions;
 using Dapper;
-using CampaignEditor.Data.Extensions;
 using CampaignEditor.Data.Queries;
 using CampaignEditor.Models;
 using CampaignEditor.Models.Entities;

@@ -4,7 +4,6 @@ using CampaignEditor;
 using CampaignEditor.Data;
 using CampaignEditor.Data.Queries;
 using CampaignEditor.Models.Entities;
-using CampaignEditor.Models.Validations;
 using CampaignEditor.Models.Services;
 using CampaignEditor.Models;
 

@@ -3,8 +3,6 @@ using CampaignEditor.Data.Queries;
 using CampaignEditor.Models;
 using CampaignEditor.Models.Entities;
 using CampaignEditor.Models.Services;
-using CampaignEditor.Types;
-using CampaignEditor.Types.Queries;
 using System;
 using System.Linq;
 using System.Linq.Expressions;

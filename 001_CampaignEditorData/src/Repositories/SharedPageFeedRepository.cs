@@ -2,7 +2,6 @@ using CampaignEditor.Models;
 using CampaignEditor.Models.Entities;
 using CampaignEditor.Models.Services;
 using CampaignEditor.Data.Queries;
-using CampaignEditor.Data.Extensions;
 using Cei = CampaignEditor.EntityInfo;
 using System;
 using System.Linq.Expressions;

@@ -124,13 +124,13 @@ namespace CampaignEditor.Data.Repositories
             // Only the condition built from the expression is put into the SQL text and no
             // parameters are passed, so it must come out as complete SQL against alias t0.
             return Account.Query<SharedQuickLink>(
-                SelectQuery + "\r\nWHERE\r\n    " + QueryHelper.SqlExpr<SharedQuickLink>(SponsoredSearch.SharedQuickLink, whereCondition, true) + "\r\n;").ToArray();
+                SelectQuery + "\r\nWHERE\r\n    " + QueryHelper.SqlExpr<SharedQuickLink>(EntityInfo.SponsoredSearch.SharedQuickLink, whereCondition, true) + "\r\n;").ToArray();
         }
 
         public SharedQuickLink[] Get(Expression<Func<SharedQuickLink,bool>> whereCondition, int limit, int offset)
         {
             return Account.Query<SharedQuickLink>(
-                SelectQuery + "\r\nWHERE\r\n    " + QueryHelper.SqlExpr<SharedQuickLink>(SponsoredSearch.SharedQuickLink, whereCondition, true) + PaginatedSuffix, new {limit, offset}).ToArray();
+                SelectQuery + "\r\nWHERE\r\n    " + QueryHelper.SqlExpr<SharedQuickLink>(EntityInfo.SponsoredSearch.SharedQuickLink, whereCondition, true) + PaginatedSuffix, new {limit, offset}).ToArray();
         }
 
         /// <summary>

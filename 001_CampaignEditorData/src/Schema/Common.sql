@@ -1,0 +1,6 @@
+-- Tables of the shared database.
+
+CREATE TABLE Accounts (
+    accountId INTEGER PRIMARY KEY,
+    accountName TEXT
+);
