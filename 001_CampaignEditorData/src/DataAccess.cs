@@ -14,7 +14,7 @@ namespace CampaignEditor.Data
     /// <summary>
     /// 各データアクセスの共通ロジック
     /// </summary>
-    public class DataAccess : ITransactionDataAccess
+    public class DataAccess : ITransactionDataAccess, IConnectionAccessor
     {
         /// <summary>
         /// コネクションファクトリ
@@ -316,7 +316,7 @@ namespace CampaignEditor.Data
         private IEnumerable<T> InnerQuery<T>(string sql, object parameter, bool isBuffered)
         {
             Prepare(CreateOption.StartTransaction);
-            return _connection.Query<T>(sql, parameter, isBuffered: isBuffered);
+            return _connection.Query<T>(sql, parameter, buffered: isBuffered);
         }
 
         /// <summary>
@@ -329,7 +329,7 @@ namespace CampaignEditor.Data
         private IEnumerable<object> InnerQuery(Type type, string sql, object parameter)
         {
             Prepare(CreateOption.StartTransaction);
-            return _connection.Query(type, sql, parameter, isBuffered: true);
+            return _connection.Query(type, sql, parameter, buffered: true);
         }
         #endregion
 
@@ -385,9 +385,9 @@ namespace CampaignEditor.Data
             {
                 _connection = _connectionFactory.CreateConnection();
             }
-            // CreateOption.None only creates the connection object, without opening it or starting
+            // CreateOption.CreateOnly only creates the connection object, without opening it or starting
             // a transaction.
-            if (option != CreateOption.None)
+            if (option != CreateOption.CreateOnly)
             {
                 if (_connection.State == ConnectionState.Closed)
                 {

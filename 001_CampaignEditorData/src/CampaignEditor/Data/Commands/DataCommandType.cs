@@ -1,0 +1,10 @@
+namespace CampaignEditor.Data.Commands
+{
+    public enum DataCommandType
+    {
+        Select,
+        Insert,
+        Update,
+        Delete,
+    }
+}
