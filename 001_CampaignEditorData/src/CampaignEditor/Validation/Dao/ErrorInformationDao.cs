@@ -95,7 +95,7 @@ WHERE
         /// </summary>
         public void Delete(EntityType entityType)
         {
-            _dataContext.Account.Execute(DeleteSqlFormat, new { Component = entityType.CodeValue });
+            _dataContext.Account.Execute(DeleteSqlFormat, new { component = entityType.CodeValue });
         }
 
         public void Add(ErrorInformationDto dto)
@@ -104,22 +104,22 @@ WHERE
             // column needs both the SQL and this object changed.
             var parameter = new
             {
-                Component = dto.Component,
-                AccountId = dto.AccountId,
-                CampaignId = dto.CampaignId,
-                AdGroupId = dto.AdGroupId,
-                AdId = dto.AdId,
-                CriterionId = dto.CriterionId,
-                ColName = dto.ColName,
-                ErrorText = dto.ErrorText,
-                FeedItemId = dto.FeedItemId,
-                TargetType = dto.TargetType,
-                TargetId = dto.TargetId,
-                OperationNo = dto.OperationNo,
-                ComponentRowId = dto.ComponentRowId,
-                ErrorBit = dto.ErrorBit,
-                TargetListId = dto.TargetListId,
-                SharedListId = dto.SharedListId,
+                component = dto.Component,
+                accountId = dto.AccountId,
+                campaignId = dto.CampaignId,
+                adGroupId = dto.AdGroupId,
+                adId = dto.AdId,
+                criterionId = dto.CriterionId,
+                colName = dto.ColName,
+                errorText = dto.ErrorText,
+                feedItemId = dto.FeedItemId,
+                targetType = dto.TargetType,
+                targetId = dto.TargetId,
+                operationNo = dto.OperationNo,
+                componentRowId = dto.ComponentRowId,
+                errorBit = dto.ErrorBit,
+                targetListId = dto.TargetListId,
+                sharedListId = dto.SharedListId,
             };
             _dataContext.Account.Execute(InsertSqlFormat, parameter);
         }
