@@ -1,5 +1,6 @@
 using System;
 using System.Windows;
+using System.Windows.Threading;
 
 namespace CampaignEditor.UI.Common
 {
@@ -9,6 +10,7 @@ namespace CampaignEditor.UI.Common
 
         public static void Refresh(this UIElement uiElement)
         {
+            uiElement.Dispatcher.Invoke(DispatcherPriority.Render, EmptyDelegate);
         }
     }
 }

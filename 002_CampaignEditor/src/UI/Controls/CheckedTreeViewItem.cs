@@ -12,6 +12,11 @@ namespace CampaignEditor.UI.Controls
         private string checkValuePath;
         private CheckedTreeView _top;
 
+        static CheckedTreeViewItem()
+        {
+            DefaultStyleKeyProperty.OverrideMetadata(typeof(CheckedTreeViewItem), new FrameworkPropertyMetadata(typeof(CheckedTreeViewItem)));
+        }
+
         /// <summary>
         /// Parameterless form leaves no binding and no tree events; the tree itself always uses the
         /// other constructor.

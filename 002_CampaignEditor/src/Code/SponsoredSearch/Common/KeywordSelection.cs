@@ -1,0 +1,9 @@
+namespace CampaignEditor.Code.SponsoredSearch.Common
+{
+    /// <summary>
+    /// A keyword offered to an IKeywordSelector.
+    /// </summary>
+    public class KeywordSelection
+    {
+    }
+}
