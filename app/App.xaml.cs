@@ -24,6 +24,7 @@ namespace CampaignEditor.App
             var dataFolder = Path.GetFullPath(e.Args[0]);
             Directory.CreateDirectory(dataFolder);
             SsLoggers.SetupGlobalSharedLogger(Path.Combine(dataFolder, "logs"));
+            ApplicationService.Editor = new CampaignEditorService(accountId);
 
             var window = new MainWindow();
             MainWindow = window;
