@@ -475,7 +475,7 @@ namespace CampaignEditor.UI.Components.ConditionConstruction
 
                     yield return new ConstructedCondition(
                         conditionNode,
-                        Convert(binaryExpr.Ope, conditionNode?.NodeType),
+                        Convert(binaryExpr.Ope.Value, conditionNode?.NodeType),
                         GetValues(conditionNode, binaryExpr.Right),
                         binaryExpr.Left.IsAny);
                     break;
