@@ -15,12 +15,12 @@ namespace CampaignEditor.UI.Common
         /// </summary>
         private static readonly Regex DecimalNumberRegex = new Regex(@"^-?[0-9,]+\.?[0-9]*$");
 
-        public static string ToLongText(string text)
+        public static string ToLongText(this string text)
         {
             return ToNumberText(text, NumberRegex);
         }
 
-        public static string ToDecimalText(string text)
+        public static string ToDecimalText(this string text)
         {
             return ToNumberText(text, DecimalNumberRegex);
         }

@@ -175,9 +175,9 @@ namespace CampaignEditor.UI.Components.ConditionConstruction
         {
             // Names longer than 15 characters are cut to 15 and "..." is added, so the message
             // stays short.
-            if (hitText?.Length > 15)       //メッセージ長制限
+            if (hitText?.Length > Common.Constants.DisplaySaveTextMaxLength)       //メッセージ長制限
             {
-                return hitText.Substring(0, 15) + "...";
+                return hitText.Substring(0, Common.Constants.DisplaySaveTextMaxLength) + Common.Constants.EllipsisForText;
             }
             return hitText;
         }

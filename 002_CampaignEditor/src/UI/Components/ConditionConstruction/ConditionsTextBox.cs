@@ -203,7 +203,7 @@ namespace CampaignEditor.UI.Components.ConditionConstruction
 
             if (ConditionFieldSelector != null)
             {
-                ConditionFieldSelector.SelectedNode += (sender, args) => Select(args.Node, args.OnMouseSelect);
+                ConditionFieldSelector.SelectedNode += (sender, args) => Select(args.Node, args.OnMouseSelected);
 
                 ConditionFieldSelector.ConditionNodeDeleteCommand =
                     new ConditionNodeDeleteCommand(node => Delete(node), () => true);

@@ -7,7 +7,6 @@ using CampaignEditor.UI.Common;
 using CampaignEditor.UI.Components.ConditionConstruction.Common;
 using CampaignEditor.UI.Components.ConditionConstruction.Types;
 using CampaignEditor.UI.Components.ConditionConstruction.ViewModels;
-using CampaignEditor.UI.Properties;
 using GalaSoft.MvvmLight;
 
 namespace CampaignEditor.UI.Components.ConditionConstruction
@@ -62,7 +61,7 @@ namespace CampaignEditor.UI.Components.ConditionConstruction
         }
 
         public string[] GetSearchValues(string entityUniqueName)
-            => SearchValues.Select(
+            => SearchValues?.Select(
                 value =>
                 {
                     switch (ConditionNode.NodeType)
@@ -89,9 +88,9 @@ namespace CampaignEditor.UI.Components.ConditionConstruction
                             switch (ConditionNode?.SearchConditionGroupType)
                             {
                                 case SearchConditionGroupType.Number:
-                                    return value.ToLongText();
+                                    return value?.ToLongText();
                                 case SearchConditionGroupType.Decimal:
-                                    return value.ToDecimalText();
+                                    return value?.ToDecimalText();
                                 case SearchConditionGroupType.Date:
                                     // Dates are rewritten as yyyy/MM/dd so the time part is
                                     // dropped. A value that does not parse falls through and is
@@ -143,10 +142,9 @@ namespace CampaignEditor.UI.Components.ConditionConstruction
             if (operand == null)
                 return false;
 
-            // Unlike the typed Equals, this overload dereferences ConditionNode on both sides
-            // without a null check. Values are compared as sorted multisets, case-insensitively,
-            // so {"b","A"} equals {"a","B"}.
-            return (ConditionNode.UniqueName == operand.ConditionNode.UniqueName)
+            // Values are compared as sorted multisets, case-insensitively, so {"b","A"} equals
+            // {"a","B"}.
+            return (ConditionNode?.UniqueName == operand.ConditionNode?.UniqueName)
                    && (SearchConditionType == operand.SearchConditionType)
                    && (SearchValues ?? Enumerable.Empty<string>()).OrderBy(x => x).SequenceEqual(
                           (operand.SearchValues ?? Enumerable.Empty<string>()).OrderBy(x => x),
@@ -271,7 +269,7 @@ namespace CampaignEditor.UI.Components.ConditionConstruction
             longValue = 0;
             // The value is normalised through ToLongText before parsing, so grouping characters
             // such as commas can still parse. A blank value is accepted as not yet entered.
-            var longString = searchValue.ToLongText();
+            var longString = searchValue?.ToLongText();
             // 未入力の場合
             if (string.IsNullOrWhiteSpace(searchValue))
                 return true;
@@ -288,7 +286,7 @@ namespace CampaignEditor.UI.Components.ConditionConstruction
             if (SearchValues.Length > 1)
                 return false;
 
-            var decimalString = SearchValues[0].ToDecimalText();
+            var decimalString = SearchValues[0]?.ToDecimalText();
             // 未入力の場合
             return string.IsNullOrWhiteSpace(SearchValues[0])
                 || decimal.TryParse(decimalString, out var _);
@@ -506,13 +504,13 @@ namespace CampaignEditor.UI.Components.ConditionConstruction
         {
             // A preset is written back by name only, so edits to its inner conditions are not
             // carried into the expression.
-            if (condition.ConditionNode.NodeType == NodeType.Preset)
+            if (condition.ConditionNode?.NodeType == NodeType.Preset)
             {
                 return PresetExpr.Create(SearchParser.Options.ViewName, condition.ConditionNode.Name);
             }
 
             return new BinaryExpr(
-                condition.TargetIsAllField ? PropertyExpr.Any : new PropertyExpr(condition.ConditionNode.Name),
+                condition.TargetIsAllField ? PropertyExpr.Any : new PropertyExpr(condition.ConditionNode?.Name),
                 // ViewModelのバインディングでできているため、型は成立している
                 ConvertToBinaryOpe(condition.SearchConditionType.Value),
                 Expr.CreateValue(condition.SearchValues));

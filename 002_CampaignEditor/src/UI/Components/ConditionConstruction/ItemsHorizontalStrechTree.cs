@@ -1,3 +1,4 @@
+using CampaignEditor.UI.Components.ConditionConstruction.Types;
 using CampaignEditor.UI.Components.ConditionConstruction.ViewModels;
 using GalaSoft.MvvmLight.CommandWpf;
 using System;

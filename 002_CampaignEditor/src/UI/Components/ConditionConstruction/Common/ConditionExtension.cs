@@ -174,11 +174,10 @@ namespace CampaignEditor.UI.Components.ConditionConstruction.Common
 				if (history != null)
 				{
 					var condition = history.ConstructedCondition;
-					// This assumes a history node always carries a condition with a node and
-					// values. Names are compared in key form, but the values are matched case- and
+					// Names are compared in key form, but the values are matched case- and
 					// space-sensitively against the raw search text.
-					return ConvertToKeyFormatText(condition.ConditionNode.Name).Contains(ConvertToKeyFormatText(searchText)) ||
-							condition.SearchValues.Any(x => x.Contains(searchText));
+					return ConvertToKeyFormatText(condition.ConditionNode?.Name)?.Contains(ConvertToKeyFormatText(searchText)) == true ||
+							condition.SearchValues?.Any(x => x?.Contains(searchText) == true) == true;
 				}
 			}
 

@@ -4,6 +4,7 @@ namespace CampaignEditor.UI.Components.ConditionConstruction.Common
 	using System.Collections.Generic;
 	using System.Linq;
 	using CampaignEditor.UI.Components.ConditionConstruction.Types;
+	using Models = CampaignEditor.Models;
 	using Yahoo;
 
 	/// <summary>

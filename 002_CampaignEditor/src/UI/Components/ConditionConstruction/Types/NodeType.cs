@@ -64,6 +64,11 @@ namespace CampaignEditor.UI.Components.ConditionConstruction.Types
         /// <summary>
         /// 項目全削除
         /// </summary>
-        RemoveCommand
+        RemoveCommand,
+
+        /// <summary>
+        /// タグ
+        /// </summary>
+        Tag
     }
 }

@@ -1,5 +1,3 @@
-using CampaignEditor.SbsServices;
-
 namespace CampaignEditor.UI.Components.ConditionConstruction.Types
 {
     /// <summary>

@@ -64,10 +64,7 @@ namespace CampaignEditor.UI.Components.ConditionConstruction.ViewModels
 
         private void ConvertToDictionary(TargetCondition target, IEnumerable<IConditionNode> conditionNodes)
         {
-            if (!_conditionNodeDictionary.ContainsKey(target))
-            {
-                _conditionNodeDictionary.Add(target, new Dictionary<string, List<IConditionNode>>());
-            }
+            _conditionNodeDictionary[target] = new Dictionary<string, List<IConditionNode>>();
 
             ConvertToDictionaryDetail(target, conditionNodes);
         }
@@ -88,8 +85,7 @@ namespace CampaignEditor.UI.Components.ConditionConstruction.ViewModels
                     var key = conditionNode.Name.ConvertToKeyFormatText();
                     if (_conditionNodeDictionary[target].ContainsKey(key))
                     {
-                        // Loading the same target again appends rather than replaces, so repeated
-                        // calls accumulate duplicate entries under one key.
+                        // Several nodes of one target may share a name, e.g. one per entity.
                         _conditionNodeDictionary[target][key].Add(conditionNode);
                     }
                     else

@@ -4,7 +4,6 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
-using CampaignEditor.Application.Models.SolutionDefinition.Types;
 using CampaignEditor.Jobs;
 using CampaignEditor.Models.Messages.SponsoredSearch;
 using CampaignEditor.UI.Components.ConditionConstruction.Common;
@@ -186,7 +185,7 @@ namespace CampaignEditor.UI.Components.ConditionConstruction.ViewModels
             RecentHistoryNodes.Add(value);
             // At most 10 entries are kept, and the oldest (index 0) is dropped. For example,
             // adding an 11th distinct name removes the first one added.
-            if (RecentHistoryNodes.Count > 10)
+            if (RecentHistoryNodes.Count > RecentHistoryNode.KeepCount)
             {
                 RecentHistoryNodes.RemoveAt(0);
             }

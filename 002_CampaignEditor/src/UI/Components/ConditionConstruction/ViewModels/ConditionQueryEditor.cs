@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using CampaignEditor.Base.String;
 using CampaignEditor.Models.Search;
 using CampaignEditor.Models.Search.Expressions;
 using CampaignEditor.UI.Components.ConditionConstruction.Types;
@@ -267,7 +266,7 @@ namespace CampaignEditor.UI.Components.ConditionConstruction.ViewModels
             { Set(ref _currentItem, value); }
         }
 
-        public int SetProperty(string propertyName, bool addSpace)
+        public int SetProperty(string propertyName, bool addSpace = true)
         {
             var capacity = ReplaceHitText(propertyName, ExprKind.Property);
             // With addSpace the returned caret position comes from AddSpaceToCurrentEnd, not from
@@ -551,7 +550,7 @@ namespace CampaignEditor.UI.Components.ConditionConstruction.ViewModels
         /// Writes the operator, then for Empty or NotEmpty also an empty value, returning the caret
         /// position after that value.
         /// </summary>
-        public int SetSearchConditionType(SearchConditionType? value, bool addSpace)
+        public int SetSearchConditionType(SearchConditionType? value, bool addSpace = true)
         {
             var capacity = SetOperator(ConvertSearchConditionType(value), addSpace);
             switch (value)

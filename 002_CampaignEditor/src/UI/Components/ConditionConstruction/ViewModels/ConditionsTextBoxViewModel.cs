@@ -222,7 +222,7 @@ namespace CampaignEditor.UI.Components.ConditionConstruction.ViewModels
                                                                              // gives just "a".
                                                                              ConditionQuery.Query = editStr +
                                                                                                     (ConditionQuery.Query
-                                                                                                         .Length > 0
+                                                                                                         ?.Length > 0
                                                                                                          ? " " 
                                                                                                          : string.Empty) + ConditionQuery.Query;
                                                                              // The caret lands right after the inserted condition
@@ -496,6 +496,7 @@ namespace CampaignEditor.UI.Components.ConditionConstruction.ViewModels
                 case NodeType.Entity:
                 case NodeType.Group:
                 case NodeType.RemoveCommand:
+                    pos = CaretIndex();
                     break;
                 default:
                     throw new ArgumentOutOfRangeException();

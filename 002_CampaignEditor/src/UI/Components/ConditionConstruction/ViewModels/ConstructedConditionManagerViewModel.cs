@@ -103,9 +103,9 @@ namespace CampaignEditor.UI.Components.ConditionConstruction.ViewModels
                 {
                     // Only enum, flag and number field conditions are re-resolved; all other node
                     // types keep the node they already hold.
-                    if (condition.ConditionNode.NodeType != NodeType.EnumField
-                        && condition.ConditionNode.NodeType != NodeType.FlagField
-                        && condition.ConditionNode.NodeType != NodeType.NumberField)
+                    if (condition.ConditionNode?.NodeType != NodeType.EnumField
+                        && condition.ConditionNode?.NodeType != NodeType.FlagField
+                        && !(condition.ConditionNode?.NodeType == NodeType.Field && condition.ConditionNode.SearchConditionGroupType == SearchConditionGroupType.Number))
                     {
                         continue;
                     }
