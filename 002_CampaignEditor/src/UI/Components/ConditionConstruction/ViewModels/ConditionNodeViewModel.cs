@@ -4,7 +4,6 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
-using CampaignEditor.Jobs;
 using CampaignEditor.Models.Messages.SponsoredSearch;
 using CampaignEditor.UI.Components.ConditionConstruction.Common;
 using CampaignEditor.UI.Components.ConditionConstruction.Types;
@@ -16,7 +15,6 @@ namespace CampaignEditor.UI.Components.ConditionConstruction.ViewModels
     internal class ConditionNodeViewModel : ViewModelBase
     {
         private CancellationTokenSource _cts = new CancellationTokenSource();
-        private JobManager filterJobManger;
         private readonly ConditionNodeDictionaryManager _conditionNodeDictionaryManager = new ConditionNodeDictionaryManager();
         private string _lastInputPropertyName;
         private IConditionNode _lastTargetNode;
