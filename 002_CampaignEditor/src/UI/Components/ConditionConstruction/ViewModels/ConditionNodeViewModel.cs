@@ -4,8 +4,6 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
-using CampaignEditor.Application.Models.SolutionDefinition.Types;
-using CampaignEditor.Jobs;
 using CampaignEditor.Models.Messages.SponsoredSearch;
 using CampaignEditor.UI.Components.ConditionConstruction.Common;
 using CampaignEditor.UI.Components.ConditionConstruction.Types;
@@ -17,7 +15,6 @@ namespace CampaignEditor.UI.Components.ConditionConstruction.ViewModels
     internal class ConditionNodeViewModel : ViewModelBase
     {
         private CancellationTokenSource _cts = new CancellationTokenSource();
-        private JobManager filterJobManger;
         private readonly ConditionNodeDictionaryManager _conditionNodeDictionaryManager = new ConditionNodeDictionaryManager();
         private string _lastInputPropertyName;
         private IConditionNode _lastTargetNode;
@@ -186,7 +183,7 @@ namespace CampaignEditor.UI.Components.ConditionConstruction.ViewModels
             RecentHistoryNodes.Add(value);
             // At most 10 entries are kept, and the oldest (index 0) is dropped. For example,
             // adding an 11th distinct name removes the first one added.
-            if (RecentHistoryNodes.Count > 10)
+            if (RecentHistoryNodes.Count > RecentHistoryNode.KeepCount)
             {
                 RecentHistoryNodes.RemoveAt(0);
             }
