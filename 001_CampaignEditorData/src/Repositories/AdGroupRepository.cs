@@ -98,9 +98,8 @@ WHERE
         }
 
         /// <summary>
-        /// Dapper expands the array bound to the IN parameter into one parameter per element. The
-        /// anonymous member is Id while the SQL says :id; binding relies on the name match not
-        /// being case sensitive. An empty array gives an empty result.
+        /// Dapper expands the array bound to the IN parameter into one parameter per element. An
+        /// empty array gives an empty result.
         /// </summary>
         public AdGroup[] FindByIds(long[] ids)
         {
@@ -163,7 +162,7 @@ WHERE
 ;";
             // @formatter:on
 
-            return Account.Query<AdGroup>(SQL, new { Id = ids }).ToArray();
+            return Account.Query<AdGroup>(SQL, new { id = ids }).ToArray();
         }
 
         /// <summary>

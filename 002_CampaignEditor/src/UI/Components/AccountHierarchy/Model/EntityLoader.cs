@@ -31,12 +31,12 @@ namespace CampaignEditor.UI.Components.AccountHierarchy.Model
         public static IEnumerable<HierarchicalEntity> GetCampaigns(CampaignType? campaignType)
         {
             // campaignType is passed through as given, null included.
-            return ApplicationService.Entity.Campaign.GetGetHierarchical(campaignType);
+            return ApplicationService.Entity.Campaign.GetHierarchical(campaignType);
         }
 
         public static IEnumerable<HierarchicalEntity> GetCampaigns(string searchCondtion)
         {
-            return ApplicationService.Entity.Campaign.GetGetHierarchical(searchCondtion);
+            return ApplicationService.Entity.Campaign.GetHierarchical(searchCondtion);
         }
 
         /// <summary>
