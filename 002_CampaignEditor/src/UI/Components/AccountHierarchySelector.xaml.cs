@@ -247,7 +247,7 @@ namespace CampaignEditor.UI.Components
                         campaign.IsExpanded = true;
 
                         var target = campaign.Children.FirstOrDefault(node => node.Id == entityId);
-                        if (target == null)
+                        if (target == null || !target.IsSelectable)
                         {
                             campaign.IsExpanded = isExpanded;
                             return false;
@@ -263,7 +263,7 @@ namespace CampaignEditor.UI.Components
                     }
             }
 
-            return false;
+            return true;
         }
     }
 }

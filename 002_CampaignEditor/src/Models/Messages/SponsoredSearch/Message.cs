@@ -35,5 +35,8 @@ namespace CampaignEditor.Models.Messages.SponsoredSearch
         public static string Content_Label_SearchToolTipPartiallyErrorItem => "Some values of this condition are invalid and are not applied.";
         public static string Content_Label_SearchToolTipOutOfTargetItem => "This condition does not apply to {0}.";
         public static string Content_Exclamation_SearchSelectInvalidSaveNodeMessage => "The saved condition \"{0}\" is invalid and cannot be used.";
+        public static string Content_Label_TreeOverSearchCount => "More than 10,000 ad groups match. Only the first 10,000 are shown; narrow the filter.";
+        public static string Content_Label_SelectCampaign => "Select campaigns";
+        public static string Content_Label_SelectAdGroup => "Select ad groups";
     }
 }

@@ -290,6 +290,7 @@ namespace CampaignEditor.UI.Components.AccountHierarchy.ViewModel
             {
                 // 初期化はフィルター解除
                 FilteredCondition = SearchCondition = string.Empty;
+                SelectedCount = 0;
 
                 // 対象未選択時は表示なし
                 if (SelectionTargetEntityType == SelectionTargetEntityType.Unknown)
