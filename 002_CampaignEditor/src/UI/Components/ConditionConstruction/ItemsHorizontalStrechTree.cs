@@ -13,7 +13,7 @@ namespace CampaignEditor.UI.Components.ConditionConstruction
     /// <summary>
     /// TreeViewコントロール（ヘッダー、ツリービュー）
     /// </summary>
-    [TemplatePart(Name = "PART_TreeView", Type = typeof(TreeView))]
+    [TemplatePart(Name = "PART_TreeView", Type = typeof(NodeTreeView))]
     internal class ItemsHorizontalStrechTree : AllConditionControlBase
     {
         #region const
@@ -55,9 +55,8 @@ namespace CampaignEditor.UI.Components.ConditionConstruction
                     {
                         ((ObservableCollection<IConditionNode>)args.NewValue).CollectionChanged += instance.Col_CollectionChanged;
                     }
-                    // A selection that refers to the previous collection is dropped; this assumes
-                    // Tree is already set, because the property can change before the template is
-                    // applied.
+                    // A selection that refers to the previous collection is dropped; before the
+                    // template is applied there is no tree and nothing to drop.
                     instance.ClearSelected();
                 }));
 
@@ -570,8 +569,8 @@ namespace CampaignEditor.UI.Components.ConditionConstruction
         /// </summary>
         public void ClearSelected()
         {
-            var item = GetTreeViewItem(Tree.SelectedItem);
-            // This needs Tree to exist and does nothing when no container is found.
+            var item = GetTreeViewItem(Tree?.SelectedItem);
+            // This does nothing before the template supplies Tree, or when no container is found.
             if (item?.IsSelected == true)
             {
                 item.IsSelected = false;
