@@ -1,7 +1,9 @@
 using System;
 using System.IO;
+using System.Threading;
 using System.Windows;
-using YahooCampaignEditor.Logging;
+using CampaignEditor.Composition;
+using CampaignEditor.Data;
 
 namespace CampaignEditor.App
 {
@@ -23,7 +25,12 @@ namespace CampaignEditor.App
 
             var dataFolder = Path.GetFullPath(e.Args[0]);
             Directory.CreateDirectory(dataFolder);
-            SsLoggers.SetupGlobalSharedLogger(Path.Combine(dataFolder, "logs"));
+            CompositionRoot.Build(dataFolder, accountId);
+            using (var context = new DataContext(CancellationToken.None))
+            {
+                context.Common.Execute("INSERT OR IGNORE INTO Accounts (accountId, accountName) VALUES (:accountId, :accountName);", new { accountId, accountName = accountId.ToString() });
+                context.Commit();
+            }
 
             var window = new MainWindow();
             MainWindow = window;
