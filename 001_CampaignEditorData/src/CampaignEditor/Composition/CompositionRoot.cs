@@ -1,12 +1,10 @@
 using System.IO;
 using CampaignEditor.Data;
-using CampaignEditor.DI;
 using CampaignEditor.Models;
 using CampaignEditor.Models.Services;
 using CampaignEditor.Threading;
 using CommonServiceLocator;
 using Unity;
-using Unity.Lifetime;
 using YahooCampaignEditor.Logging;
 
 namespace CampaignEditor.Composition
@@ -26,12 +24,7 @@ namespace CampaignEditor.Composition
             SsLoggers.SetupGlobalSharedLogger(Path.Combine(dataFolder, "logs"));
 
             var container = new UnityContainer();
-            // The registrations of UnityHelperForData.RegistDefaultTypes, whose file waits for
-            // EntityRepositories (issue 5); that call replaces these four lines.
-            container.RegisterType<IDataAccessFactory, DataAccessFactory>(new ContainerControlledLifetimeManager());
-            container.RegisterTypeOnPerResolve<IEntityWriter, EntityWriter>();
-            container.RegisterTypeOnPerResolve<IEntityReader, EntityReader>();
-            container.RegisterTypeOnPerResolve<IHistoryWriter, HistoryWriter>();
+            UnityHelperForData.RegistDefaultTypes(container);
 
             container.RegisterInstance<IConnectionService>(new ConnectionService(dataFolder));
             container.RegisterInstance<IDataContextManager>(new DataContextManager(accountId));

@@ -1,5 +1,6 @@
 using System;
 using System.Globalization;
+using System.Linq.Expressions;
 using CampaignEditor.Data.Conditions;
 
 namespace CampaignEditor.Data.Queries
@@ -20,6 +21,16 @@ namespace CampaignEditor.Data.Queries
                 return "";
             }
             return $"WHERE {(withTypeLink ? "t0." : "")}[{filter.GetProperty(entityType).ColumnName}] = {Literal(filter.Value)}";
+        }
+
+        /// <summary>
+        /// The condition as a SQL boolean expression over the entity type's columns; members of T
+        /// are matched to the entity type's properties by name. With withTypeLink the columns are
+        /// read from the table aliased t0. A member with no column throws NotSupportedException.
+        /// </summary>
+        public static string SqlExpr<T>(EntityType entityType, Expression<Func<T, bool>> whereCondition, bool withTypeLink)
+        {
+            return SqlExpressionWriter.Write(entityType, whereCondition, withTypeLink);
         }
 
         /// <summary>

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Globalization;
 using System.Linq.Expressions;
 using System.Text;
 
@@ -42,33 +41,11 @@ namespace CampaignEditor.Data.Queries
             return writer._sql.ToString();
         }
 
-        /// <summary>A value as SQL text: numbers invariant, enums as integers, bool 1/0, dates as stored, strings quoted.</summary>
-        public static string Literal(object value)
-        {
-            switch (value)
-            {
-                case null:
-                    return "NULL";
-                case string text:
-                    return "'" + text.Replace("'", "''") + "'";
-                case bool flag:
-                    return flag ? "1" : "0";
-                case Enum code:
-                    return Convert.ToInt64(code).ToString(CultureInfo.InvariantCulture);
-                case DateTime date:
-                    return "'" + date.ToString("yyyy/MM/dd HH:mm:ss", CultureInfo.InvariantCulture) + "'";
-                case IFormattable number:
-                    return number.ToString(null, CultureInfo.InvariantCulture);
-                default:
-                    return Literal(value.ToString());
-            }
-        }
-
         public override Expression Visit(Expression node)
         {
             if (!ReadsRow(node))
             {
-                _sql.Append(Literal(Evaluate(node)));
+                _sql.Append(QueryHelper.Literal(Evaluate(node)));
                 return node;
             }
             if (node is BinaryExpression || node is UnaryExpression || node is MemberExpression)
