@@ -4,6 +4,8 @@ using System.Threading;
 using System.Windows;
 using CampaignEditor.Composition;
 using CampaignEditor.Data;
+using CampaignEditor.Data.Repositories;
+using Unity;
 
 namespace CampaignEditor.App
 {
@@ -25,12 +27,13 @@ namespace CampaignEditor.App
 
             var dataFolder = Path.GetFullPath(e.Args[0]);
             Directory.CreateDirectory(dataFolder);
-            CompositionRoot.Build(dataFolder, accountId);
+            var container = CompositionRoot.Build(dataFolder, accountId);
             using (var context = new DataContext(CancellationToken.None))
             {
                 context.Common.Execute("INSERT OR IGNORE INTO Accounts (accountId, accountName) VALUES (:accountId, :accountName);", new { accountId, accountName = accountId.ToString() });
                 context.Commit();
             }
+            ApplicationService.Entity = container.Resolve<IEntityRepositories>();
             ApplicationService.Editor = new CampaignEditorService(accountId);
 
             var window = new MainWindow();
