@@ -1,4 +1,0 @@
-using System.Runtime.CompilerServices;
-
-// The tests drive the internal view models.
-[assembly: InternalsVisibleTo("CampaignEditor.Tests")]
