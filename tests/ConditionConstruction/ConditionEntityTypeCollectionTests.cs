@@ -1,4 +1,5 @@
 using CampaignEditor.SponsoredSearch;
+using CampaignEditor.UI.Components.ConditionConstruction.Common;
 using CampaignEditor.UI.Components.ConditionConstruction.Types;
 using Xunit;
 
@@ -58,7 +59,7 @@ namespace CampaignEditor.Tests.ConditionConstruction
         {
             var properties = ConditionEntityTypeCollection.Instance.Collection.SelectMany(m => m.Properties).ToList();
 
-            Assert.All(properties, p => Assert.True(Enum.IsDefined(p.GroupType), p.ParentName + "_" + p.LogicalName));
+            Assert.All(properties, p => Assert.NotEmpty(p.GroupType.GetDisplayCollection()));
             Assert.All(properties.Where(p => p.LogicalName.EndsWith("BidMultiplier")), p => Assert.Equal(SearchConditionGroupType.Decimal, p.GroupType));
         }
     }
