@@ -3,6 +3,8 @@ using Xunit;
 
 namespace CampaignEditor.Tests.Logging
 {
+    // The log folder is process-wide, and the composition built by the data folder tests sets it too.
+    [Collection(DataFolderCollection.Name)]
     public class SsLoggersTests
     {
         [Fact]
