@@ -5,6 +5,8 @@ using Xunit;
 
 namespace CampaignEditor.Tests.UI
 {
+    // ApplicationService.Editor is process-wide; the hierarchy selector's tests set it too.
+    [Collection(DataFolderCollection.Name)]
     public class TextLengthGetterTests
     {
         [Fact]
