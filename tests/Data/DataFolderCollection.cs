@@ -5,8 +5,8 @@ using Xunit;
 namespace CampaignEditor.Tests
 {
     /// <summary>
-    /// Tests that build the composition set the process-wide service locator and log folder, so
-    /// they run one at a time and apart from every other test.
+    /// Tests that set process-wide state (the service locator and log folder the composition sets,
+    /// ApplicationService) run in this collection, one at a time and apart from every other test.
     /// </summary>
     [CollectionDefinition(Name, DisableParallelization = true)]
     public class DataFolderCollection
