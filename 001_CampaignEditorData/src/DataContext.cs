@@ -147,7 +147,9 @@ namespace CampaignEditor.Data
 
         public void Dispose()
         {
-            // The data accesses are disposed only when their type implements IDisposable.
+            // Close rolls back what was not committed and closes the connections; the data
+            // accesses are then disposed when their type implements IDisposable.
+            Close();
             _cts?.Dispose();
             (Account as IDisposable)?.Dispose();
             (Common as IDisposable)?.Dispose();

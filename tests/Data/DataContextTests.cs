@@ -2,9 +2,11 @@ using System.ComponentModel;
 using System.Data.SQLite;
 using CampaignEditor.Data;
 using CampaignEditor.Data.Database;
+using CampaignEditor.Data.Repositories;
 using CampaignEditor.Jobs;
 using CampaignEditor.SponsoredSearch.Common;
 using Dapper;
+using Unity;
 using Xunit;
 
 namespace CampaignEditor.Tests.Data
@@ -33,6 +35,20 @@ namespace CampaignEditor.Tests.Data
             Assert.Equal(new[] { "kept" }, context.Common.QueryAll<string>("SELECT accountName FROM Accounts;"));
             Assert.True(File.Exists(Path.Combine(Folder, AccountId + ".db")));
             Assert.True(File.Exists(Path.Combine(Folder, "common.db")));
+        }
+
+        [Fact]
+        public void NeitherAnOpenReadNorADisposedUncommittedContextLocksOutALaterWriter()
+        {
+            Container.Resolve<IEntityRepositories>().Campaign.GetAll();
+            using (var dropped = new DataContext(AccountId, CancellationToken.None))
+            {
+                dropped.Account.Execute(InsertCampaign, new { accountId = AccountId, campaignId = 2, campaignName = "dropped" });
+            }
+            Work("kept", context => context.Commit());
+
+            using var reader = new DataContext(AccountId, CancellationToken.None);
+            Assert.Equal(new[] { "kept" }, reader.Account.QueryAll<string>("SELECT campaignName FROM CampaignEntities;"));
         }
 
         [Fact]

@@ -76,6 +76,21 @@ namespace CampaignEditor.Tests.Repositories
         }
 
         [Fact]
+        public void NewCampaignsAndAdGroups_GetNegativeEntityIdsOfTheirOwn_AndShowInTheTree()
+        {
+            var first = _repositories.Campaign.FindById(_repositories.Campaign.AddEmpty()).CampaignId;
+            var second = _repositories.Campaign.FindById(_repositories.Campaign.AddEmpty()).CampaignId;
+            _repositories.AdGroup.AddEmpty(AccountId, second);
+            Container.Resolve<IDataContextProvider>().GetCurrent().Commit();
+
+            var campaigns = _repositories.Campaign.GetHierarchical((CampaignType?)null).ToArray();
+            Assert.Equal(new[] { first, second }, campaigns.Select(c => c.Id));
+            Assert.True(first < 0 && second < 0 && first != second);
+            Assert.Equal(new[] { 0, 1 }, campaigns.Select(c => c.ChildrenCount));
+            Assert.True(_repositories.AdGroup.GetHierarchical(second).Single().Id < 0);
+        }
+
+        [Fact]
         public void AdKeywordAndCampaignKeywordAdd_ReadBack()
         {
             var ad = _repositories.AdGroupAd.Add(
@@ -91,6 +106,8 @@ namespace CampaignEditor.Tests.Repositories
             ReadsBack<AdGroupAd>(_repositories.AdGroupAd, ad, _repositories.AdGroupAd.Get, _repositories.AdGroupAd.Get, a => a.AdName == "Ad one");
             ReadsBack<AdGroupCriterion>(_repositories.AdGroupCriterion, keyword, _repositories.AdGroupCriterion.Get, _repositories.AdGroupCriterion.Get, k => k.Text == "red shoes");
             ReadsBack<CampaignCriterion>(_repositories.CampaignCriterion, campaignKeyword, _repositories.CampaignCriterion.Get, _repositories.CampaignCriterion.Get, k => k.Text == "blue shoes");
+            Assert.True(_repositories.AdGroupAd.FindById(ad).AdId < 0 && _repositories.AdGroupCriterion.FindById(keyword).CriterionId < 0
+                && _repositories.CampaignCriterion.FindById(campaignKeyword).CriterionId < 0);
         }
 
         [Fact]

@@ -143,8 +143,8 @@ namespace CampaignEditor.Data.Database
         }
 
         /// <summary>
-        /// Only the job manager is disposed; the wrapped data access is left to whoever passed it
-        /// in.
+        /// Only the job manager is disposed; DataContext.Dispose closes the wrapped data access
+        /// before it.
         /// </summary>
         public void Dispose()
         {

@@ -707,6 +707,18 @@ CREATE TABLE ErrorInfomation (
     sharedListId INTEGER
 );
 
+-- A row added here without an entity id gets its row id negated, until an upload gives it one.
+CREATE TRIGGER tr_CampaignEntities_newId AFTER INSERT ON CampaignEntities WHEN IFNULL(NEW.campaignId, 0) = 0
+    BEGIN UPDATE CampaignEntities SET campaignId = -NEW.id WHERE id = NEW.id; END;
+CREATE TRIGGER tr_AdGroupEntities_newId AFTER INSERT ON AdGroupEntities WHEN IFNULL(NEW.adGroupId, 0) = 0
+    BEGIN UPDATE AdGroupEntities SET adGroupId = -NEW.id WHERE id = NEW.id; END;
+CREATE TRIGGER tr_AdGroupAdEntities_newId AFTER INSERT ON AdGroupAdEntities WHEN IFNULL(NEW.adId, 0) = 0
+    BEGIN UPDATE AdGroupAdEntities SET adId = -NEW.id WHERE id = NEW.id; END;
+CREATE TRIGGER tr_AdGroupCriterionEntities_newId AFTER INSERT ON AdGroupCriterionEntities WHEN IFNULL(NEW.criterionId, 0) = 0
+    BEGIN UPDATE AdGroupCriterionEntities SET criterionId = -NEW.id WHERE id = NEW.id; END;
+CREATE TRIGGER tr_CampaignCriterionEntities_newId AFTER INSERT ON CampaignCriterionEntities WHEN IFNULL(NEW.criterionId, 0) = 0
+    BEGIN UPDATE CampaignCriterionEntities SET criterionId = -NEW.id WHERE id = NEW.id; END;
+
 CREATE TABLE AdGroupAdEntitiesUndo (
     id INTEGER,
     accountId INTEGER,

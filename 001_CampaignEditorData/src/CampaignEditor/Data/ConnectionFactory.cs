@@ -29,7 +29,7 @@ namespace CampaignEditor.Data
 
         /// <summary>
         /// An unopened connection. The date format keys make DateTime values round-trip through
-        /// the stored text.
+        /// the stored text; in WAL journal mode readers do not block a writer.
         /// </summary>
         public SQLiteConnection CreateConnection()
         {
@@ -41,7 +41,7 @@ namespace CampaignEditor.Data
                     CreateDatabase(filePath);
                 }
             }
-            return new SQLiteConnection($"Data Source={filePath};DateTimeFormat=CurrentSpecific;DateTimeFormatString=yyyy/MM/dd HH:mm:ss");
+            return new SQLiteConnection($"Data Source={filePath};DateTimeFormat=CurrentSpecific;DateTimeFormatString=yyyy/MM/dd HH:mm:ss;Journal Mode=Wal");
         }
 
         private void CreateDatabase(string filePath)
