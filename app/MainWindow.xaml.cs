@@ -1,8 +1,10 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
+using System.Windows.Controls;
 using CampaignEditor.UI.Components.ConditionConstruction;
 using CampaignEditor.UI.Components.ConditionConstruction.Converter;
+using CampaignEditor.UI.Components.ConditionConstruction.Types;
 
 namespace CampaignEditor.App
 {
@@ -35,13 +37,22 @@ namespace CampaignEditor.App
             }, () => true);
 
             ConditionsTextBoxHost.Child = new ConditionsTextBox { CommonInstanceContainer = _conditions };
+            // The conditions are judged against the opened entity type: the first one at start.
+            OpenedEntityType.ItemsSource = _conditions.LocalEntityTypes.ToList();
+            OpenedEntityType.SelectedIndex = 0;
+        }
+
+        private void OpenedEntityType_SelectionChanged(object sender, SelectionChangedEventArgs e)
+        {
+            _conditions.OpenedLocalEntityType = (LocalEntityType)OpenedEntityType.SelectedItem;
         }
 
         private void SaveConditionsButton_Click(object sender, RoutedEventArgs e)
         {
             var saveWindow = new ConditionSaveWindow(_savedConditions.Keys.ToList(), _conditions.ConditionNodeViewModel.CanCreateSaveNode)
             {
-                Owner = this
+                Owner = this,
+                WindowStartupLocation = WindowStartupLocation.CenterOwner
             };
             if (saveWindow.ShowDialog() != true)
             {

@@ -6,18 +6,33 @@ namespace CampaignEditor.Tests
 {
     /// <summary>
     /// WPF does not exist on Linux, yet reading any attribute of the UI assembly (as its
-    /// ResourceManager does) resolves the type of its ThemeInfo attribute. The test host answers
-    /// that one request with an in-memory assembly holding only that attribute type.
+    /// ResourceManager does) resolves the type of its ThemeInfo attribute, and loading the condition
+    /// text box's view model resolves the type of its Rect field. The test host answers those two
+    /// requests with in-memory assemblies holding only those types.
     /// </summary>
     internal static class WpfAttributeStandIn
     {
-        private static Assembly _presentationFramework;
+        private static readonly Lazy<Assembly> PresentationFramework = new Lazy<Assembly>(Build);
+
+        private static readonly Lazy<Assembly> WindowsBase = new Lazy<Assembly>(BuildWindowsBase);
 
         [ModuleInitializer]
         internal static void Register()
         {
-            AppDomain.CurrentDomain.AssemblyResolve += (sender, args) =>
-                new AssemblyName(args.Name).Name == "PresentationFramework" ? _presentationFramework ??= Build() : null;
+            AppDomain.CurrentDomain.AssemblyResolve += (sender, args) => new AssemblyName(args.Name).Name switch
+            {
+                "PresentationFramework" => PresentationFramework.Value,
+                "WindowsBase" => WindowsBase.Value,
+                _ => null,
+            };
+        }
+
+        private static Assembly BuildWindowsBase()
+        {
+            var assembly = AssemblyBuilder.DefineDynamicAssembly(new AssemblyName("WindowsBase"), AssemblyBuilderAccess.Run);
+            assembly.DefineDynamicModule("WindowsBase")
+                .DefineType("System.Windows.Rect", TypeAttributes.Public | TypeAttributes.Sealed, typeof(ValueType)).CreateType();
+            return assembly;
         }
 
         private static Assembly Build()

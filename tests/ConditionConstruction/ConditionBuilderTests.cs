@@ -1,6 +1,3 @@
-using CampaignEditor.EntityInfo.Type;
-using CampaignEditor.Models.Messages.SponsoredSearch;
-using CampaignEditor.Models.Search;
 using CampaignEditor.UI.Components.ConditionConstruction;
 using CampaignEditor.UI.Components.ConditionConstruction.Common;
 using CampaignEditor.UI.Components.ConditionConstruction.Types;
@@ -10,64 +7,75 @@ using Xunit;
 namespace CampaignEditor.Tests.ConditionConstruction
 {
     /// <summary>
-    /// The condition builder's view models over the real catalogue and parser. The text box's view
-    /// model needs WPF, so its steps are taken here through the editor, converter and managers it
-    /// joins. One class: the container is a process-wide singleton.
+    /// The condition builder's view models over the real catalogue and parser, joined as the main
+    /// window joins them: the container, the opened entity type set through it, and the text box's
+    /// view model, driven through its commands. The delegates the text box installs stand for the
+    /// caret. One class: the container is a process-wide singleton.
     /// </summary>
     public class ConditionBuilderTests
     {
         private readonly List<List<ConstructedCondition>> _confirmed = new List<List<ConstructedCondition>>();
         private readonly List<string> _removedHistory = new List<string>();
         private readonly CommonInstanceContainer _container;
-        private readonly ExprQueryService _service;
-        private readonly ConditionQueryEditor _editor;
-        private readonly ConstructedConditionConverter _converter;
+        private readonly ConditionsTextBoxViewModel _textBox;
+        private int _caret;
 
         public ConditionBuilderTests()
         {
             _container = new CommonInstanceContainer(c => _confirmed.Add(c.ToList()), n => _removedHistory.Add(n));
-            Open(EntityTypeCollection.Instance.Campaign);
-
-            // As ConditionsTextBoxViewModel sets up its service and editor.
-            _service = new ExprQueryService
+            _container.OpenedLocalEntityType = _container.LocalEntityTypes.First();
+            _textBox = new ConditionsTextBoxViewModel(name => { })
             {
-                NeedWrapDoubleQuartCheckFunc = name => true,
-                IsDateTypeFunc = name => name != SearchParser.Options.AnyName
-                    && _container.ConditionNodeViewModel.GetConditionNodeByName(name)?.SearchConditionGroupType == SearchConditionGroupType.Date,
+                CaretIndex = () => _caret,
+                SetFocusConditionTextBoxToPosition = position => _caret = position,
+                SetPlacementRectangle = caret => { },
             };
-            var parser = new SearchParser();
-            SearchParser.Options.AnyName = Message.Content_Label_SearchAllFieldSearchText;
-            parser.PropertyList = _container.ConditionNodeViewModel.PropertyNames.Distinct().ToArray();
-            parser.PresetList = _container.ConditionNodeViewModel.PresetNames.Distinct().ToArray();
-            parser.Normalizer.Service = _service;
-            _editor = new ConditionQueryEditor(parser) { ExprQueryService = _service, Container = _container };
-            _converter = new ConstructedConditionConverter(_container);
         }
 
         private ConstructedConditionManagerViewModel Manager => _container.ConstructedConditionManagerViewModel;
 
         private ConditionNodeViewModel Nodes => _container.ConditionNodeViewModel;
 
-        private void Open(EntityType entityType)
+        private ConditionQueryEditor Editor => _textBox.ConditionQuery;
+
+        /// <summary>As the text box does when text is typed: the caret moves to its end.</summary>
+        private void Type(string text)
         {
-            Nodes.OpenedLocalEntityType = new LocalEntityType(entityType);
-            Manager.OpenedLocalEntityType = new LocalEntityType(entityType);
+            Editor.Query = text;
+            _caret = text.Length;
+            _textBox.SelectionChangeCommand.Execute(true);
         }
 
-        /// <summary>As ConditionsTextBoxViewModel.ReflectList.</summary>
+        private void Select(IConditionNode node) => _textBox.SelectCommand.Execute(new SelectionNode { Node = node });
+
         private void Commit(string text)
         {
-            _editor.Query = text;
-            var expr = _editor.GetExpr();
-            if (expr == null)
-                return;
-            _editor.Query = string.Empty;
-            _editor.RefreshHit(0);
-            Manager.Add(_converter.FromExpr(expr));
+            Editor.Query = text;
+            _textBox.ReflectListCommand.Execute(null);
         }
 
-        /// <summary>As the copy commands and the edit command write a chip back as text.</summary>
-        private string ToText(ConstructedCondition condition) => _converter.ToExpr(condition).ToQuery(_service);
+        /// <summary>As the copy commands write a chip as text.</summary>
+        private string ToText(ConstructedCondition condition) => _textBox.ConstructedConditionConverter.ToExpr(condition).ToQuery(_textBox.ExprQueryService);
+
+        [Fact]
+        public void PickedFieldAndOperatorWithAValueBecomeAChipHandedToTheHost()
+        {
+            Assert.Equal("Campaign", _container.OpenedLocalEntityType.EntityName);
+            Assert.Contains(Nodes.SortedConditions, n => n.NodeType == NodeType.AllField);
+            var field = Nodes.SortedConditions.First(n => n.Name == "Campaign name");
+
+            Type("Camp");
+            Select(field);
+            Select(Nodes.GetOperatorNodes(SearchConditionGroupType.Text).Single(n => n.SearchConditionType == SearchConditionType.ContainsPart));
+            Editor.CurrentValue = "spring";
+            _textBox.ReflectListCommand.Execute(null);
+
+            var chip = Manager.ConstructedConditionList.Single();
+            Assert.Equal(("Campaign_CampaignName", (SearchConditionType?)SearchConditionType.ContainsPart, "spring"),
+                (chip.ConditionNode.UniqueName, chip.SearchConditionType, chip.SearchValues.Single()));
+            Assert.Equal(string.Empty, Editor.Query);
+            Assert.Equal(new[] { chip }, _confirmed.Last());
+        }
 
         [Fact]
         public void TypedTextBecomesChipsHandedToTheHost()
@@ -78,7 +86,6 @@ namespace CampaignEditor.Tests.ConditionConstruction
             Assert.Equal(new[] { "Campaign_CampaignName", "Campaign_Amount" }, chips.Select(c => c.ConditionNode.UniqueName));
             Assert.Equal(new SearchConditionType?[] { SearchConditionType.ContainsPart, SearchConditionType.GreaterThanEqual }, chips.Select(c => c.SearchConditionType));
             Assert.Equal(new[] { "spring", "5" }, chips.Select(c => c.SearchValues.Single()));
-            Assert.Equal(string.Empty, _editor.Query);
             Assert.Equal(chips, _confirmed.Last());
         }
 
@@ -88,7 +95,7 @@ namespace CampaignEditor.Tests.ConditionConstruction
             Commit("Campaign name :");
 
             Assert.Empty(Manager.ConstructedConditionList);
-            Assert.Equal("Campaign name :", _editor.Query);
+            Assert.Equal("Campaign name :", Editor.Query);
             Assert.Empty(_confirmed);
         }
 
@@ -111,7 +118,7 @@ namespace CampaignEditor.Tests.ConditionConstruction
             Commit("Amount = \"5\" Campaign name : \"spring\" User status = \"Paused\" Nonexistent = \"1\"");
             var campaignStatus = Manager.ConstructedConditionList[2].ConditionNode;
 
-            Open(EntityTypeCollection.Instance.AdGroup);
+            _container.OpenedLocalEntityType = _container.LocalEntityTypes.Single(t => t.EntityName == "AdGroup");
 
             var chips = Manager.ConstructedConditionList;
             Assert.False(chips[0].ConditionNode.IsTargetEntity("AdGroup"));
@@ -129,10 +136,10 @@ namespace CampaignEditor.Tests.ConditionConstruction
             // Copy all: the chips' texts joined with a space.
             var copied = string.Join(" ", chips.Select(ToText));
             // Edit: the chip leaves the list and its text goes into the box.
-            Manager.Remove(chips[0]);
-            _editor.Query = ToText(chips[0]);
+            _textBox.EditCommand.Execute(chips[0]);
+            Assert.Equal(ToText(chips[0]), Editor.Query);
 
-            Commit(_editor.Query);
+            _textBox.ReflectListCommand.Execute(null);
             Assert.Equal(new[] { chips[1], chips[2], chips[0] }, Manager.ConstructedConditionList);
             Manager.Remove();
             Commit(copied);
@@ -155,9 +162,9 @@ namespace CampaignEditor.Tests.ConditionConstruction
             Commit("Campaign name : \"a\" Amount = \"5\"");
             var chips = Manager.ConstructedConditionList.ToList();
 
-            Manager.Remove(chips[0]);
+            _textBox.DeleteCommand.Execute(chips[0]);
             Assert.Equal(new[] { chips[1] }, _confirmed.Last());
-            Manager.Remove();
+            _textBox.DeleteAllCommand.Execute(null);
             Assert.Empty(_confirmed.Last());
         }
 
@@ -173,14 +180,11 @@ namespace CampaignEditor.Tests.ConditionConstruction
             Nodes.SetSaveNodeList(saved);
             Manager.Remove();
 
-            // As picking the saved row in the selector.
             var node = (SaveNode)Nodes.GetConditionNodeByName("mine");
-            Manager.Reset(node.ConstructedConditions);
+            Select(node);
             Assert.Equal(chips, _confirmed.Last());
 
-            // As deleting the saved row in the selector.
-            Nodes.RemoveSaveNodeList(node);
-            Nodes.RemoveHistoryCommand.Execute(node.Name);
+            _textBox.ConditionNodeDeleteCommand.Execute(node);
             Assert.Null(Nodes.GetConditionNodeByName("mine"));
             Assert.Equal(new[] { "mine" }, _removedHistory);
         }
@@ -199,8 +203,7 @@ namespace CampaignEditor.Tests.ConditionConstruction
             Assert.IsType<RecentHistoryNode>(Nodes.GetConditionNodeByName(Name(3)));
             Assert.Equal(new[] { Name(5), Name(12), Name(11) }, Nodes.SortedConditions.OfType<RecentHistoryNode>().Select(n => n.Name));
 
-            // As deleting a recent row in the selector.
-            Nodes.RemoveRecentHistoryNodeList((RecentHistoryNode)Nodes.GetConditionNodeByName(Name(12)));
+            _textBox.ConditionNodeDeleteCommand.Execute(Nodes.GetConditionNodeByName(Name(12)));
             Assert.Null(Nodes.GetConditionNodeByName(Name(12)));
         }
     }

@@ -39,6 +39,28 @@ namespace CampaignEditor.UI.Components.ConditionConstruction
         public ConstructedConditionManagerViewModel ConstructedConditionManagerViewModel { get; }
 
         /// <summary>
+        /// The entity types of the catalogue, in its order: each master's own type, the one its
+        /// fields belong to.
+        /// </summary>
+        public IEnumerable<LocalEntityType> LocalEntityTypes => ConditionEntityTypeCollection.Instance.Collection
+            .Select(master => master.Properties.Select(x => x.EntityPropertyInfo?.EntityType).First(x => x?.Name == master.LogicalName))
+            .Select(x => new LocalEntityType(x));
+
+        /// <summary>
+        /// The entity type that is open: both view models judge the conditions against it.
+        /// </summary>
+        public LocalEntityType OpenedLocalEntityType
+        {
+            get => ConditionNodeViewModel.OpenedLocalEntityType;
+            set
+            {
+                // The nodes first: the conditions are bound again to the nodes of the new type.
+                ConditionNodeViewModel.OpenedLocalEntityType = value;
+                ConstructedConditionManagerViewModel.OpenedLocalEntityType = value;
+            }
+        }
+
+        /// <summary>
         /// One group holding one entity node per entity type of the catalogue, with a node per
         /// field that can be filtered on.
         /// </summary>
