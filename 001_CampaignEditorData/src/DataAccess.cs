@@ -271,6 +271,8 @@ namespace CampaignEditor.Data
                 // This runs even when the commit throws, so a failed commit still drops the
                 // connection. The next call opens a new connection, attaches the databases again
                 // and begins a new transaction.
+                _transaction?.Dispose();
+                _transaction = null;
                 CloseAndClearConnection();
             }
         }
