@@ -18,8 +18,8 @@ namespace CampaignEditor.Data
         }
 
         /// <summary>
-        /// Each entity's insert runs lazily inside Select, so nothing is written until the caller
-        /// enumerates, and enumerating twice inserts the rows twice.
+        /// Each entity's insert runs when this method is called, so every row is written exactly
+        /// once whether or not the caller enumerates the returned ids.
         /// </summary>
         public IEnumerable<long> ExecuteCommand(InsertCommand cmd)
         {
@@ -31,7 +31,7 @@ namespace CampaignEditor.Data
                     SqlParameterFactory.CreateInsertSqlParameter(entity));
 
                 return result;
-            });
+            }).ToList();
         }
 
         /// <summary>

@@ -50,8 +50,8 @@ namespace CampaignEditor.Data
         }
 
         /// <summary>
-        /// AdjustValuesForAdd changes each entity itself before insert; both the adjustment and the
-        /// insert happen only when the result is enumerated.
+        /// AdjustValuesForAdd changes each entity itself before insert; both run when Insert is
+        /// called, and each row is read back as the result is enumerated.
         /// </summary>
         public IEnumerable<IEntityWriterResult> Insert(InsertCommand cmd)
         {
