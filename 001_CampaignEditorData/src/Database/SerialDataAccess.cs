@@ -38,7 +38,7 @@ namespace CampaignEditor.Data.Database
         {
             this._jobMgr.Add(() =>
             {
-                return this._dataAccess.Query<T>(sql, parameter);
+                return this._dataAccess.Query<T>(sql, parameter).ToList();
 
             }, resultHandler);
         }
@@ -47,7 +47,7 @@ namespace CampaignEditor.Data.Database
         {
             this._jobMgr.Add(() =>
             {
-                return this._dataAccess.Query<T>(sql);
+                return this._dataAccess.Query<T>(sql).ToList();
 
             }, resultHandler);
         }
@@ -159,7 +159,7 @@ namespace CampaignEditor.Data.Database
         {
             return this._jobMgr.Execute<IEnumerable<T>>(() =>
             {
-                return this._dataAccess.Query<T>(sql, parameter);
+                return this._dataAccess.Query<T>(sql, parameter).ToList();
             });
         }
 
@@ -167,7 +167,7 @@ namespace CampaignEditor.Data.Database
         {
             return this._jobMgr.Execute<IEnumerable<T>>(() =>
             {
-                return this._dataAccess.Query<T>(sql);
+                return this._dataAccess.Query<T>(sql).ToList();
             });
         }
 
