@@ -132,6 +132,12 @@ namespace CampaignEditor.Tests.AccountHierarchy
             spring.Children.Single(node => node.Id == 101).SelectedState = SelectedState.Unselected;
             Assert.Equal(2, vm.SelectedCount);
             Assert.Equal(new[] { "AdGroup:102", "AdGroup:103", "Campaign:20" }, Keys(vm));
+
+            // Ticking it again while collapsed adds only the unticked ad group.
+            spring.IsExpanded = false;
+            spring.SelectedState = SelectedState.Selected;
+            Assert.Equal(3, vm.SelectedCount);
+            Assert.Equal(new[] { "Campaign:10", "Campaign:20" }, Keys(vm));
         }
 
         [Fact]

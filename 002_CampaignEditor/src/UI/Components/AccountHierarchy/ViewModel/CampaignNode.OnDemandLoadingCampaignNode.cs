@@ -101,6 +101,11 @@ namespace CampaignEditor.UI.Components.AccountHierarchy.ViewModel
                 return -this.ActiveChildrenCount + this.Store.DeselectedAdGroupCount;
             }
 
+            if (this.Store.HasAdGroupSelection && this.Store.IsSelected)
+            {
+                return this.Store.DeselectedAdGroupCount;
+            }
+
             return this.ActiveChildrenCount - this.Store.SelectedAdGroupCount;
         }
     }
