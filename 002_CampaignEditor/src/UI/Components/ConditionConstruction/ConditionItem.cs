@@ -169,7 +169,7 @@ namespace CampaignEditor.UI.Components.ConditionConstruction
 
             // An all-field node applies to every entity, so it is always shown as normal and never
             // gets the not-applicable tooltip.
-            if (constructedCondition.ConditionNode.NodeType == NodeType.AllField)
+            if (constructedCondition.ConditionNode?.NodeType == NodeType.AllField)
             {
                 ViewModel.ConditionItemParams = ConditionItemParamsContainer.Normal;
                 return;
