@@ -130,7 +130,7 @@ namespace CampaignEditor.UI.Components.ConditionConstruction.ViewModels
         /// </summary>
         internal void SetSaveNodeList(Dictionary<string, IEnumerable<ConstructedCondition>> values)
         {
-            SetSaveNodeList(values?.Select(x => new SaveNode(x.Key, x.Value, "pack://application:,,,/CampaignEditor.UI.Controls;component/Resources/save_icon.png")));
+            SetSaveNodeList(values?.Select(x => new SaveNode(x.Key, x.Value, "pack://application:,,,/CampaignEditor.UI.Controls;component/Resources/save_icon.png")).ToList());
         }
 
         /// <summary>
