@@ -78,6 +78,25 @@ namespace CampaignEditor.Tests.ConditionConstruction
         }
 
         [Fact]
+        public void TypedEnumValueTextIsKeptWhileTheTicksFollowIt()
+        {
+            var panel = new ConditionPanelViewModel(type => { }, text => { }, () => false) { OpenedEntity = _container.OpenedLocalEntityType };
+            panel.SelectedFieldItem = Nodes.SortedConditions.First(n => n.Name == "User status");
+            string[] Ticked() => panel.EnumDisplayTextList.Where(i => i.IsSelected).Select(i => i.DisplayText).ToArray();
+
+            panel.SearchValueText = "Paused";
+            Assert.Equal(new[] { "Paused" }, Ticked());
+            panel.SearchValueText = "Pause";
+            Assert.Equal("Pause", panel.SearchValueText);
+            Assert.Empty(Ticked());
+
+            panel.EnumDisplayTextList.First(i => i.DisplayText == "Paused").IsSelected = true;
+            Assert.Equal("Paused", panel.SearchValueText);
+            panel.SearchValueText = string.Empty;
+            panel.SelectedFieldItem = Nodes.SortedConditions.First(n => n.Name == "Campaign name");
+        }
+
+        [Fact]
         public void TypedTextBecomesChipsHandedToTheHost()
         {
             Commit("Campaign name : \"spring\" Amount >= \"5\"");

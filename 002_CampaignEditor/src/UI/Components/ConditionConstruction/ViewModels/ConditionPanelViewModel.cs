@@ -68,6 +68,7 @@ namespace CampaignEditor.UI.Components.ConditionConstruction.ViewModels
         }
 
         private string _searchValueText;
+        private bool _isSyncingEnumSelection;
         public string SearchValueText
         {
             get { return _searchValueText; }
@@ -79,14 +80,15 @@ namespace CampaignEditor.UI.Components.ConditionConstruction.ViewModels
                     // Splitting on both newline characters leaves empty entries for CRLF, which
                     // never match a display text. A null value clears every tick.
                     var separatedList = value?.Split(Environment.NewLine.ToCharArray());
+                    _isSyncingEnumSelection = true;
                     foreach (var enumListItemViewModel in EnumDisplayTextList)
                     {
-                        // Setting IsSelected re-enters SearchValueText through
-                        // ViewModelOnPropertyChanged. The loop stays finite because the joined
-                        // text ticks the same items again.
+                        // The ticks follow the typed text. ViewModelOnPropertyChanged ignores
+                        // them while this loop runs, so the typed text is kept.
                         enumListItemViewModel.IsSelected =
                             separatedList != null && separatedList.Any(x => x == enumListItemViewModel.DisplayText);
                     }
+                    _isSyncingEnumSelection = false;
                 }
                 // The flag is reassigned only when its state differs. Otherwise the checkbox
                 // setter would write SearchValueText back and recurse.
@@ -110,8 +112,8 @@ namespace CampaignEditor.UI.Components.ConditionConstruction.ViewModels
             get { return _selectedFieldItem; }
             set
             {
-                // Only enum fields rebuild the list. For any other field the previous
-                // EnumDisplayTextList stays in place.
+                // Enum fields rebuild the list. Any other field clears the previous
+                // EnumDisplayTextList.
                 Set(ref _selectedFieldItem, value);
                 var enumField = value as EnumFieldNode;
                 if (enumField != null)
@@ -126,6 +128,14 @@ namespace CampaignEditor.UI.Components.ConditionConstruction.ViewModels
                         viewModel.PropertyChanged += ViewModelOnPropertyChanged;
                     }
                 }
+                else if (EnumDisplayTextList != null)
+                {
+                    foreach (var viewModel in EnumDisplayTextList)
+                    {
+                        viewModel.PropertyChanged -= ViewModelOnPropertyChanged;
+                    }
+                    EnumDisplayTextList = null;
+                }
             }
         }
 
@@ -135,7 +145,7 @@ namespace CampaignEditor.UI.Components.ConditionConstruction.ViewModels
         /// </summary>
         private void ViewModelOnPropertyChanged(object sender, PropertyChangedEventArgs propertyChangedEventArgs)
         {
-            if (propertyChangedEventArgs.PropertyName != nameof(EnumListItemViewModel.IsSelected))
+            if (_isSyncingEnumSelection || propertyChangedEventArgs.PropertyName != nameof(EnumListItemViewModel.IsSelected))
             {
                 return;
             }
@@ -267,7 +277,7 @@ namespace CampaignEditor.UI.Components.ConditionConstruction.ViewModels
                                            break;
 
                                        case Key.Space:
-                                           if (reflectButtonActiveRepeat == SearchConditionGroupType.Enum)
+                                           if (reflectButtonActiveRepeat == SearchConditionGroupType.Enum && SelectedEnum != null)
                                            {
                                                // Needs SelectedEnum to be set. Toggling it goes
                                                // through ViewModelOnPropertyChanged and rewrites
