@@ -1,3 +1,4 @@
+using CampaignEditor.Models.Search.Expressions;
 using CampaignEditor.UI.Components.ConditionConstruction;
 using CampaignEditor.UI.Components.ConditionConstruction.Common;
 using CampaignEditor.UI.Components.ConditionConstruction.Types;
@@ -75,6 +76,17 @@ namespace CampaignEditor.Tests.ConditionConstruction
                 (chip.ConditionNode.UniqueName, chip.SearchConditionType, chip.SearchValues.Single()));
             Assert.Equal(string.Empty, Editor.Query);
             Assert.Equal(new[] { chip }, _confirmed.Last());
+        }
+
+        [Fact]
+        public void AValueOrOperatorWithNoConditionUnderTheCaretStartsNone()
+        {
+            Type(string.Empty);
+
+            Editor.CurrentValue = "spring";
+            Editor.CurrentOperator = BinaryOperators.Equal;
+
+            Assert.Equal(string.Empty, Editor.Query);
         }
 
         [Fact]

@@ -207,6 +207,12 @@ namespace CampaignEditor.UI.Components.ConditionConstruction.ViewModels
                 return targetInsteadOf.End;
             }
 
+            // Without a condition under the caret only a property can start a new one.
+            if (targetKind != null && targetKind != ExprKind.Property)
+            {
+                return NextCaretCandidate;
+            }
+
             {
                 var nb = new BinaryExpr(new PropertyExpr(dd(value)));
                 if (RealTimeExpression is BinaryExpr)
@@ -285,7 +291,7 @@ namespace CampaignEditor.UI.Components.ConditionConstruction.ViewModels
         public int SetOperator(BinaryOperators? value, bool addSpace)
         {
             var capacity = ReplaceHitText(value?.GetMark(), ExprKind.Ope);
-            return !addSpace ? capacity : AddSpaceToCurrentEnd();
+            return !addSpace || CurrentTarget?.Target == null ? capacity : AddSpaceToCurrentEnd();
         }
 
         public string CurrentValue
@@ -310,7 +316,7 @@ namespace CampaignEditor.UI.Components.ConditionConstruction.ViewModels
         {
 
             var capacity = ReplaceHitText(value, ExprKind.Values);
-            return !addSpace ? capacity : AddSpaceToCurrentEnd();
+            return !addSpace || CurrentTarget?.Target == null ? capacity : AddSpaceToCurrentEnd();
 
         }
 
@@ -568,7 +574,7 @@ namespace CampaignEditor.UI.Components.ConditionConstruction.ViewModels
         /// </summary>
         private void SetNullInCurrentValue()
         {
-            if (string.IsNullOrEmpty(CurrentValue))
+            if (CurrentValue == string.Empty)
             {
                 CurrentValue = null;
                 Query = Query.Insert(CurrentTarget.Target.End - 1," ");
