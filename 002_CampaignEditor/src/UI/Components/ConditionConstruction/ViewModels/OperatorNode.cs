@@ -22,6 +22,7 @@ namespace CampaignEditor.UI.Components.ConditionConstruction.ViewModels
             // The unique name is the enum member's name, and the display name is the display text
             // followed by a space and the symbol.
             SearchConditionType = searchConditionType;
+            SearchConditionGroupType = searchConditionGroupType.GetValueOrDefault();
         }
 
         /// <summary>
