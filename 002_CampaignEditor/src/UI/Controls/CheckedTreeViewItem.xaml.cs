@@ -102,11 +102,11 @@ namespace CampaignEditor.UI.Controls
         /// </summary>
         private void TreeViewItem_Expanded(object sender, RoutedEventArgs e)
         {
-            // Expanded is a routed event that bubbles from nested items, so the sender is the item
-            // whose handler fired.
+            // Expanded is a routed event that bubbles from nested items to each ancestor's handler;
+            // only the item that was itself expanded loads its children.
             TreeViewItem treeViewItem = (TreeViewItem)sender;
 
-            if (treeViewItem.IsExpanded)
+            if (treeViewItem.IsExpanded && ReferenceEquals(e.OriginalSource, treeViewItem))
             {
                 LoadItemsSource(treeViewItem, treeViewItem.DataContext);
             }
