@@ -36,8 +36,24 @@ namespace CampaignEditor.UI
         [DllImport("user32.dll")]
         internal static extern bool PostMessage(IntPtr hWnd, uint Msg, IntPtr wParam, IntPtr lParam);
 
-        [DllImport("user32.dll")]
-        internal static extern bool GetWindowRect(IntPtr hWnd, out Rect rect) ;
+        [StructLayout(LayoutKind.Sequential)]
+        private struct RECT
+        {
+            public int Left;
+            public int Top;
+            public int Right;
+            public int Bottom;
+        }
+
+        [DllImport("user32.dll", EntryPoint = "GetWindowRect")]
+        private static extern bool GetWindowRectNative(IntPtr hWnd, out RECT rect);
+
+        internal static bool GetWindowRect(IntPtr hWnd, out Rect rect)
+        {
+            bool result = GetWindowRectNative(hWnd, out RECT r);
+            rect = new Rect(r.Left, r.Top, r.Right - r.Left, r.Bottom - r.Top);
+            return result;
+        }
 
         [DllImport("user32.dll")]
         public static extern IntPtr SetActiveWindow(IntPtr hWnd);
