@@ -41,10 +41,10 @@ namespace CampaignEditor.Data.Repositories
 		/// </returns>
 		public FeedItemAdCustomizer FindById(long id)
 		{
-			var PT = new Dictionary<string, object>();
+			var parameters = new Dictionary<string, object>();
 			// The key "id" binds to the :id placeholder. Dapper reads the dictionary entries as
 			// named parameters.
-			PT.Add("id", id);
+			parameters.Add("id", id);
 			// Each column is aliased to the property name on FeedItemAdCustomizer so that Dapper
 			// can map it by name. A column added to the table is left unset unless it is also
 			// listed and aliased here. The same column list is repeated in every query in this
@@ -136,7 +136,7 @@ FROM
     FeedItemAdCustomizer t0
 WHERE
     t0.id = :id
-;", PT);
+;", parameters);
 		}
 
 		/// <summary>
@@ -150,10 +150,10 @@ WHERE
 		{
 			// The query builds a new parameter dictionary for each call, so no state is kept
 			// between lookups.
-			var PT = new Dictionary<string, object>();
+			var parameters = new Dictionary<string, object>();
 			// The array is passed as a single value under "id". The list expansion for the IN
 			// clause relies on the value being an enumerable rather than a scalar.
-			PT.Add("id", ids);
+			parameters.Add("id", ids);
 			// Dapper expands an enumerable parameter used with IN into one parameter per element.
 			// An array of three IDs becomes a list of three placeholders. An empty array yields an
 			// empty result rather than an error. Duplicate IDs in the input do not produce
@@ -245,7 +245,7 @@ FROM
     FeedItemAdCustomizer t0
 WHERE
     t0.id IN :id
-;", PT).ToArray();
+;", parameters).ToArray();
 		}
 
 		/// <summary>
@@ -257,9 +257,9 @@ WHERE
 		/// </returns>
 		public FeedItemAdCustomizer FindByEntityId(long entityId)
 		{
-			var PT = new Dictionary<string, object>();
+			var parameters = new Dictionary<string, object>();
 			// The key "entityId" is bound to the :entityId placeholder in the query below.
-			PT.Add("entityId", entityId);
+			parameters.Add("entityId", entityId);
 			// This matches on the feedItemId column, not the row id. If more than one row shares
 			// the same feed item ID, only the first row returned is used, and null is returned
 			// when none match.
@@ -350,7 +350,7 @@ FROM
     FeedItemAdCustomizer t0
 WHERE
     t0.feedItemId = :entityId
-;", PT);
+;", parameters);
 		}
 
 		/// <summary>
@@ -460,11 +460,11 @@ FROM
 		public FeedItemAdCustomizer[] Get(int limit, int offset)
 		{
 			// Paging values are bound as parameters rather than written into the SQL text.
-			var PT = new Dictionary<string, object>();
+			var parameters = new Dictionary<string, object>();
 			// The dictionary keys must match the :limit and :offset placeholders in the SQL
 			// without the colon. Renaming one side alone leaves a placeholder unbound.
-			PT.Add("limit", limit);
-			PT.Add("offset", offset);
+			parameters.Add("limit", limit);
+			parameters.Add("offset", offset);
 			// In SQLite, LIMIT and OFFSET are applied to rows in whatever order the query yields,
 			// because there is no ORDER BY. For example, a limit of 50 with an offset of 100
 			// returns the 101st to 150th rows of that order. An offset of zero starts at the first
@@ -558,7 +558,7 @@ LIMIT
     :limit 
 OFFSET 
     :offset
-;", PT).ToArray();
+;", parameters).ToArray();
 		}
 
 		/// <summary>
@@ -675,11 +675,11 @@ WHERE
 		/// </returns>
 		public FeedItemAdCustomizer[] Get(Expression<Func<FeedItemAdCustomizer, bool>> whereCondition, int limit, int offset)
 		{
-			var PT = new Dictionary<string, object>();
+			var parameters = new Dictionary<string, object>();
 			// Only the paging values go into the dictionary. The filter is inlined into the SQL
 			// text by the helper.
-			PT.Add("limit", limit);
-			PT.Add("offset", offset);
+			parameters.Add("limit", limit);
+			parameters.Add("offset", offset);
 			// This combines the translated condition with paging. Filtering happens before LIMIT
 			// and OFFSET, so the offset counts matching rows only. For example, a limit of 20 with
 			// an offset of 40 returns the 41st to 60th matching rows. The WHERE text carries no
@@ -775,7 +775,7 @@ LIMIT
     :limit 
 OFFSET 
     :offset
-;", PT).ToArray();
+;", parameters).ToArray();
 		}
 
 		/// <summary>

@@ -500,9 +500,8 @@ namespace CampaignEditor.UI.Components.ConditionConstruction.ViewModels
         {
             get
             {
-                var nn = EntityConditions.SelectMany(n => Flatten(n)).Where(n => IsPropertyNameNode(n));
-                var zz = nn.Select(n => n.Name);
-                return zz;
+                var propertyNameNodes = EntityConditions.SelectMany(n => Flatten(n)).Where(n => IsPropertyNameNode(n));
+                return propertyNameNodes.Select(n => n.Name);
             }
         }
 

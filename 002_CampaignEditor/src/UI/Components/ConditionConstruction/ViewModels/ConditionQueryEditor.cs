@@ -143,7 +143,7 @@ namespace CampaignEditor.UI.Components.ConditionConstruction.ViewModels
         {
             // Trailing spaces are dropped from property names only; operator and value text is
             // used as given.
-            Func<string, string> dd = (n) => n.TrimEnd();
+            Func<string, string> trimPropertyName = (n) => n.TrimEnd();
             if (CurrentTarget?.Target != null)
             {
 
@@ -151,20 +151,20 @@ namespace CampaignEditor.UI.Components.ConditionConstruction.ViewModels
                 // hit item, or becomes the whole query when there is no list parent.
                 if (CurrentTarget.Part == ExprKind.AllOfConditions)
                 {
-                    var nb = new BinaryExpr(new PropertyExpr(dd(value)));
-                    var anyExpr = CurrentTarget.Parent as AllExpr;
-                    if (anyExpr != null)
+                    var newCondition = new BinaryExpr(new PropertyExpr(trimPropertyName(value)));
+                    var parentList = CurrentTarget.Parent as AllExpr;
+                    if (parentList != null)
                     {
-                        anyExpr.ReplaceItem(CurrentTarget.Target, nb);
+                        parentList.ReplaceItem(CurrentTarget.Target, newCondition);
                         SetQueryOnReverse((CurrentTarget.Root));
-                        RefreshHit(nb.End);
+                        RefreshHit(newCondition.End);
                     }
                     else
                     {
-                        SetQueryOnReverse(nb);
-                        RefreshHit(nb.End);
+                        SetQueryOnReverse(newCondition);
+                        RefreshHit(newCondition.End);
                     }
-                    return nb.End;
+                    return newCondition.End;
                 }
 
 
@@ -176,7 +176,7 @@ namespace CampaignEditor.UI.Components.ConditionConstruction.ViewModels
                 {
                     case ExprKind.Property:
                     {
-                        targetInsteadOf = CurrentTarget.TargetBinaryExpr.Left = new PropertyExpr(dd(value));
+                        targetInsteadOf = CurrentTarget.TargetBinaryExpr.Left = new PropertyExpr(trimPropertyName(value));
                         break;
                     }
                     case ExprKind.Ope:
@@ -214,28 +214,28 @@ namespace CampaignEditor.UI.Components.ConditionConstruction.ViewModels
             }
 
             {
-                var nb = new BinaryExpr(new PropertyExpr(dd(value)));
+                var newCondition = new BinaryExpr(new PropertyExpr(trimPropertyName(value)));
                 if (RealTimeExpression is BinaryExpr)
                 {
-                    var aa = new AllExpr((BinaryExpr)RealTimeExpression, nb);
-                    SetQueryOnReverse(aa);
-                    RefreshHit(nb.Left.End);
-                    return nb.Left.End;
+                    var allConditions = new AllExpr((BinaryExpr)RealTimeExpression, newCondition);
+                    SetQueryOnReverse(allConditions);
+                    RefreshHit(newCondition.Left.End);
+                    return newCondition.Left.End;
                 }
 
                 if (RealTimeExpression is AllExpr)
                 {
                     var all = RealTimeExpression as AllExpr;
-                    all.AddItem(nb);
+                    all.AddItem(newCondition);
 
                     SetQueryOnReverse(all);
-                    RefreshHit(nb.Left.End);
-                    return nb.Left.End;
+                    RefreshHit(newCondition.Left.End);
+                    return newCondition.Left.End;
                 }
 
-                SetQueryOnReverse(nb);
-                RefreshHit(nb.Left.End);
-                return nb.Left.End;
+                SetQueryOnReverse(newCondition);
+                RefreshHit(newCondition.Left.End);
+                return newCondition.Left.End;
 
 
             }
@@ -301,9 +301,9 @@ namespace CampaignEditor.UI.Components.ConditionConstruction.ViewModels
 
                 // A multi-option value reads as its options, one per line; any other value reads
                 // as its ToString.
-                var aa = CurrentTarget?.TargetBinaryExpr?.Right as AnyValueExpr;
-                string value = aa != null
-                    ? string.Join(Environment.NewLine, aa.Options.Select(v => (object)v.Value).ToArray())
+                var anyValue = CurrentTarget?.TargetBinaryExpr?.Right as AnyValueExpr;
+                string value = anyValue != null
+                    ? string.Join(Environment.NewLine, anyValue.Options.Select(v => (object)v.Value).ToArray())
                     : CurrentTarget?.TargetBinaryExpr?.Right?.ToString();
                 return value;
 
