@@ -140,7 +140,7 @@ namespace CampaignEditor.Validation.CheckLogic
             }
             else
             {
-                return Equal(value, target) == false;
+                return Equal(value, target);
             }
         }
         internal static bool NotEqualOrTargetIsNull(DateTime value, DateTime? target)
@@ -151,7 +151,7 @@ namespace CampaignEditor.Validation.CheckLogic
             }
             else
             {
-                return Equal(value, target.Value) == false;
+                return Equal(value, target.Value);
             }
         }
         /// <summary>

@@ -281,7 +281,8 @@ namespace CampaignEditor.UI.Components.ConditionConstruction
         /// 選択しているアイテムの次・前のアイテムを選択する
         /// </summary>
         /// <param name="toNext">次のアイテムを選択する場合はTrue。前のアイテムを選択する場合はFalse</param>
-        public bool SelectNextTreeViewItem(bool toNext)
+        /// <param name="start">再帰時のみ、移動を始めたアイテム</param>
+        public bool SelectNextTreeViewItem(bool toNext, object start = null)
         {
             // With no current selection, either direction starts at the top item.
             if (Tree.SelectedItem == null)
@@ -290,17 +291,18 @@ namespace CampaignEditor.UI.Components.ConditionConstruction
                 return true;
             }
 
+            var before = Tree.SelectedItem;
             var val = toNext
                 ? ToNextTreeViewItem(Tree.SelectedItem, true)
                 : ToBeforeTreeViewItem(Tree.SelectedItem);
 
             var selected = Tree.SelectedItem as IConditionNode;
-            // Tag nodes are skipped by moving again in the same direction. If the tree contains
-            // nothing but Tag nodes, this recursion never ends.
-            if (selected != null && selected.NodeType == NodeType.Tag)
+            // Tag nodes are skipped by moving again in the same direction, until the selection
+            // stops moving or comes back to the item the move started from.
+            if (selected != null && selected.NodeType == NodeType.Tag && selected != before && selected != start)
             {
                 //タグを選択した場合、選択の移動にチェックボックスは含まない。
-                return SelectNextTreeViewItem(toNext);
+                return SelectNextTreeViewItem(toNext, start ?? before);
             }
             return val;
 
@@ -441,9 +443,8 @@ namespace CampaignEditor.UI.Components.ConditionConstruction
         private void SelectTopItem()
         {
             // 一番上のアイテムを取得
-            var e = Tree.ItemsSource.GetEnumerator();
-            e.MoveNext();
-            var node = e.Current as IConditionNode;
+            var e = Tree.ItemsSource?.GetEnumerator();
+            var node = e != null && e.MoveNext() ? e.Current as IConditionNode : null;
 
             SelecteFromItem(node);
         }
